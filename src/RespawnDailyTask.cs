@@ -1,0 +1,24 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class RespawnDailyTask : MonoBehaviour
+{
+
+    private void OnTriggerEnter (Collider other)
+    {
+        if (other.gameObject.CompareTag("Player"))
+        {
+            StartCoroutine(OffCollider(gameObject));
+            StaticClass.activateTask = true;
+
+        }
+    }
+
+    IEnumerator OffCollider(GameObject hit)
+    {
+        hit.GetComponent<Collider>().enabled = false;
+        yield return new WaitForSeconds(1.4f);
+        hit.GetComponent<Collider>().enabled = true;
+    }
+}
