@@ -5,8 +5,6 @@ using UnityEngine.Purchasing;
 using UnityEngine.SceneManagement;
 using ArabicSupport;
 using Random = UnityEngine.Random;
-using UnityEngine.Advertisements;
-using VacuumShaders.CurvedWorld;
 
 public partial class GameManager : MonoBehaviour
 {

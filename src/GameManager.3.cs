@@ -1,7 +1,6 @@
 using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
-using VacuumShaders.CurvedWorld;
 
 public partial class GameManager : MonoBehaviour
 {

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using ArabicSupport;
-using Stores;
-using UnityEngine.Advertisements;
-using VacuumShaders.CurvedWorld;
 
 public partial class GameManager : MonoBehaviour
 {

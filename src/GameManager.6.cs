@@ -2,7 +2,6 @@ using UnityEngine;
 using ArabicSupport;
 using System.Collections;
 using System.Collections.Generic;
-using UnityEngine.Advertisements;
 using UnityEngine.SceneManagement;
 using UnityEngine.Purchasing;
 

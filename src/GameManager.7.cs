@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using ArabicSupport;
-using VacuumShaders.CurvedWorld;
 
 public partial class GameManager : MonoBehaviour
 {

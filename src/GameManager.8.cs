@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using Vacuum.CurvedWorld.Sample;
 
 public partial class GameManager : MonoBehaviour
 {

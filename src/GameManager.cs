@@ -6,7 +6,6 @@ using UnityEngine.Analytics;
 using UnityEngine.Purchasing;
 using ArabicSupport;
 using admob;
-using Stores;
 
 
 public partial class GameManager : MonoBehaviour {

@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using UnityEngine.Analytics;
 using System.Collections.Generic;
 using System;
-using AssemblyCSharp;
 
 public partial class UIHandler : MonoBehaviour {
 	void Start(){

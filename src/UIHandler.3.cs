@@ -2,14 +2,8 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Video;
-using UnityEngine.Advertisements;
 using UnityEngine.SceneManagement;
-using UnityEngine.Networking;
 using UnityEngine.Purchasing;
-using Data;
-using UnityEngine.Experimental.UIElements.StyleSheets;
-using UnityEngine.UIElements;
 
 
 public partial class UIHandler : MonoBehaviour

@@ -3,7 +3,6 @@ using System;
 using UnityEngine.UI;
 using ArabicSupport;
 using UnityEngine.Purchasing;
-using UnityEngine.Store;
 using UnityEngine.SceneManagement;
 
 public partial class UIHandler : MonoBehaviour

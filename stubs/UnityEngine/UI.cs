@@ -1,0 +1,68 @@
+// Stand-in for the Unity engine's UI (not Unity's code): texts, images, buttons, sliders and
+// canvas groups that hold what the scripts set, so the host can print what the screen shows.
+namespace UnityEngine
+{
+    public class Sprite : Object { }
+    public class Canvas : Behaviour { }
+    public class CanvasGroup : Component
+    {
+        public float alpha = 1;
+        public bool interactable = true;
+        public bool blocksRaycasts = true;
+    }
+}
+
+namespace UnityEngine.Events
+{
+    public class UnityEvent
+    {
+        System.Action calls = () => { };
+        public void AddListener(System.Action call) => calls += call;
+        public void RemoveAllListeners() => calls = () => { };
+        public void Invoke() => calls();
+    }
+}
+
+namespace UnityEngine.UI
+{
+    public class Graphic : Behaviour
+    {
+        public Color color = Color.white;
+        public bool raycastTarget = true;
+    }
+
+    public class Text : Graphic
+    {
+        public string text = "";
+        public int fontSize = 14;
+    }
+
+    public class Image : Graphic
+    {
+        public Sprite sprite;
+        public float fillAmount = 1;
+    }
+
+    public class Selectable : Behaviour
+    {
+        public bool interactable = true;
+        public Image image => GetComponent<Image>();
+    }
+
+    public class Button : Selectable
+    {
+        public Events.UnityEvent onClick = new Events.UnityEvent();
+    }
+
+    public class Slider : Selectable
+    {
+        float current;
+        public float minValue = 0;
+        public float maxValue = 1;
+        public float value
+        {
+            get => current;
+            set => current = Mathf.Clamp(value, minValue, maxValue);
+        }
+    }
+}
