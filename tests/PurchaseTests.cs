@@ -1,4 +1,3 @@
-using System.IO;
 using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
@@ -10,19 +9,13 @@ public class PurchaseTests
     [Fact]
     public void CoinPackCreditsOnlyWhenPaid()
     {
-        Engine.Reset();
-        PlayerPrefs.FilePath = Path.GetTempFileName();
-        PlayerPrefs.Reload();
-        PlayerPrefs.SetInt("player_score", 100);
-        Purchaser purchaser = null;
-        Engine.Load(() => purchaser = new GameObject("Purchaser").AddComponent<Purchaser>());
-        Engine.Frame();
+        var scene = Play.Start("player_score = 100");
 
-        purchaser.Buy_coins1();
+        scene.Purchaser.Buy_coins1();
         Assert.Equal(100, PlayerPrefs.GetInt("player_score"));
 
         UnityPurchasing.PayNextPurchase();
-        purchaser.Buy_coins1();
+        scene.Purchaser.Buy_coins1();
         Assert.Equal(15100, PlayerPrefs.GetInt("player_score"));
     }
 }

@@ -58,6 +58,7 @@ namespace UnityEngine
             return c;
         }
         public T GetComponent<T>() => (T)(object)components.FirstOrDefault(c => c is T);
+        public Component[] GetComponents() => components.ToArray();
         public Component GetComponent(Type t) => components.FirstOrDefault(t.IsInstanceOfType);
         public T GetComponentInChildren<T>() => transform.GetComponentInChildren<T>();
         public T[] GetComponentsInChildren<T>() => transform.GetComponentsInChildren<T>();

@@ -26,7 +26,7 @@ namespace UnityEngine
         /// <summary>Clears the scene and all engine state, so that a new scene can be built.</summary>
         public static void Reset()
         {
-            objects.Clear(); coroutines.Clear();
+            objects.Clear(); coroutines.Clear(); Errors.Clear();
             Time.Reset(); Input.Reset(); Physics.Reset(); PlayerPrefs.Reload();
             AudioListener.volume = 1; AudioListener.pause = false;
             QuitRequested = false; loading = false;
@@ -60,6 +60,7 @@ namespace UnityEngine
             Time.inFixed = false;
             foreach (var b in Live().ToList()) if (b.started && b.isActiveAndEnabled) Send(b, "Update");
             RunCoroutines(Wait.Frame);
+            foreach (var a in objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Animator>()).ToList()) a.Tick(Time.deltaTime);
             foreach (var b in Live().ToList()) if (b.started && b.isActiveAndEnabled) Send(b, "LateUpdate");
             RunCoroutines(Wait.EndOfFrame);
             PlayerPrefs.Flush();
@@ -127,8 +128,20 @@ namespace UnityEngine
         {
             var m = FindMethod(b.GetType(), message);
             if (m == null) return;
-            var result = m.Invoke(b, m.GetParameters().Length == 0 ? null : new[] { arg });
-            if (result is IEnumerator e) StartCoroutine(b, e, null);
+            try
+            {
+                var result = m.Invoke(b, m.GetParameters().Length == 0 ? null : new[] { arg });
+                if (result is IEnumerator e) StartCoroutine(b, e, null);
+            }
+            catch (TargetInvocationException ex) { Report(ex.InnerException); }
+        }
+
+        /// <summary>Every exception thrown by a script, logged as Unity logs it; the loop goes on.</summary>
+        public static readonly List<Exception> Errors = new List<Exception>();
+        static void Report(Exception ex)
+        {
+            Errors.Add(ex);
+            Console.Error.WriteLine(ex.GetType().Name + ": " + ex.Message + "\n" + ex.StackTrace);
         }
 
         /// <summary>Sends a message to every behaviour on an active object, enabled or not (as triggers do).</summary>
@@ -195,7 +208,10 @@ namespace UnityEngine
             while (!c.done)
             {
                 var top = c.stack.Peek();
-                if (!top.MoveNext())
+                bool more;
+                try { more = top.MoveNext(); }
+                catch (Exception ex) { Report(ex); more = false; c.stack.Clear(); c.stack.Push(top); }
+                if (!more)
                 {
                     c.stack.Pop();
                     if (c.stack.Count == 0) { c.done = true; coroutines.Remove(c); return; }

@@ -29,8 +29,9 @@ namespace UnityEngine
         public AnimatorCullingMode cullingMode;
         readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
         readonly Dictionary<string, float> floats = new Dictionary<string, float>();
+        readonly List<(string state, float time, string function)> events = new List<(string, float, string)>();
         string state = "";
-        float stateStart;
+        float normalized;
         public float speed = 1;
         /// <summary>The state last played, for the host and tests.</summary>
         public string CurrentState => state;
@@ -45,12 +46,23 @@ namespace UnityEngine
         public void Play(string stateName, int layer, float normalizedTime)
         {
             state = stateName;
-            stateStart = Time.time - normalizedTime;
+            normalized = normalizedTime;
         }
-        // Each state lasts one second of scaled time at speed 1.
-        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) =>
-            new AnimatorStateInfo { state = state, normalizedTime = (Time.time - stateStart) * speed };
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) => new AnimatorStateInfo { state = state, normalizedTime = normalized };
         public bool IsInTransition(int layer) => false;
+
+        /// <summary>Scene data: an animation event of a state's clip, sent to the object's scripts when the clip passes it.</summary>
+        public void AddEvent(string stateName, float normalizedTime, string function) => events.Add((stateName, normalizedTime, function));
+
+        // Each state's clip lasts one second at speed 1; the float "Speed" multiplies, as the clips use it.
+        internal void Tick(float dt)
+        {
+            if (!enabled || state == "") return;
+            float before = normalized;
+            normalized += dt * speed * (floats.TryGetValue("Speed", out var s) ? s : 1);
+            foreach (var e in events.Where(e => e.state == state && before < e.time && normalized >= e.time).ToList())
+                Engine.SendToObject(gameObject, e.function, null);
+        }
     }
 
     public class AnimationState

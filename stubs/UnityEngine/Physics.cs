@@ -269,7 +269,15 @@ namespace UnityEngine
             float fwd = b.max.z - a.min.z, back = a.max.z - b.min.z;
             float m = new[] { up, down, right, left, fwd, back }.Min();
             var v = body.velocity;
-            if (m == up) { body.transform.position += new Vector3(0, up, 0); if (v.y < 0) v.y = 0; }
+            if (m == up)
+            {
+                body.transform.position += new Vector3(0, up, 0);
+                if (v.y < 0) v.y = 0;
+                // Resting on a surface: friction (0.6) slows the sliding body.
+                float slide = (float)Math.Sqrt(v.x * v.x + v.z * v.z), slow = 0.6f * gravity.magnitude * Time.fixedDeltaTime;
+                float keep = slide > slow ? (slide - slow) / slide : 0;
+                v.x *= keep; v.z *= keep;
+            }
             else if (m == down) { body.transform.position -= new Vector3(0, down, 0); if (v.y > 0) v.y = 0; }
             else if (m == right) { body.transform.position += new Vector3(right, 0, 0); if (v.x < 0) v.x = 0; }
             else if (m == left) { body.transform.position -= new Vector3(left, 0, 0); if (v.x > 0) v.x = 0; }
