@@ -282,7 +282,7 @@ public partial class GameManager : MonoBehaviour
 
         if (Physics.Raycast(StaticClass.playerObject.transform.position + new Vector3(0, .6f, 0), Vector3.forward, out PlayerHit, 0.5f))
         {
-            if (PlayerHit.transform.tag == "Hurdle" || PlayerHit.transform.tag == "truck " || PlayerHit.transform.tag == "car")
+            if (PlayerHit.transform.tag == "Hurdle" || PlayerHit.transform.tag == "truck" || PlayerHit.transform.tag == "car")
             {
                 if (StaticClass.shieldCollected)
                 {

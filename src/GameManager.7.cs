@@ -465,9 +465,7 @@ public partial class GameManager : MonoBehaviour
             ShieldSlider.gameObject.SetActive(true);
             ShieldSlider.value = 1;
             PowerupSound.Play();
-        }
-        // Mission progress is counted on every press, even when no shield is owned or the game is
-        // over and nothing gets activated.
+        // Mission progress counts each shield activated.
         int missions = PlayerPrefs.GetInt("ActiveMission");
         if (missions == 4)
         {
@@ -482,6 +480,7 @@ public partial class GameManager : MonoBehaviour
             StaticClass.ShieldCountForMission++;
             if (StaticClass.ShieldCountForMission == 5)
                 PlayerPrefs.SetString("Mission5Task2", "true");
+        }
         }
     }
     /// <summary>
@@ -679,9 +678,8 @@ public partial class GameManager : MonoBehaviour
             tick[2].gameObject.SetActive(false);
             taskPercent[2].gameObject.SetActive(true);
         }
-        // Advancing to mission set 2 looks only at task1 and task2 here; the value of task3 does
-        // not block the move.
-        if (task1.Equals("true") && task2.Equals("true") && task1.Equals("true"))
+        // Advancing to mission set 2 needs all three tasks.
+        if (task1.Equals("true") && task2.Equals("true") && task3.Equals("true"))
         {
             PlayerPrefs.SetInt("ActiveMission", 2);
         }

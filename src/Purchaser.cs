@@ -202,7 +202,7 @@ public class Purchaser : MonoBehaviour, IStoreListener
 			Debug.Log("Starter Pack ");
 
             coins = PlayerPrefs.GetInt("player_score");
-            coins += 1000000;
+            coins += 100000;
             PlayerPrefs.SetInt("player_score", coins);
 
             gems = PlayerPrefs.GetInt("gem_count");

@@ -289,9 +289,7 @@ public partial class UIHandler : MonoBehaviour {
 							animator2.SetFloat ("Speed", 0.2f);
 							PlayerMoveStart = 5f;
 						}
-						// For x above 288 this check also passes, so its speed 0.3 and rate 1
-						// replace the values just set.
-						if (StaticClass.playerObject.transform.position.x > 287f) {
+						else if (StaticClass.playerObject.transform.position.x > 287f) {
 							animator2.SetFloat ("Speed", 0.3f);
 							StaticClass.selectedCharacetr.GetComponent<Animation> ().CrossFade ("Walk");
 							PlayerMoveStart = 1f;

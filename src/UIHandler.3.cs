@@ -518,7 +518,7 @@ public partial class UIHandler : MonoBehaviour
         else if (PlayerPrefs.GetInt(characters[2].name) == 0)
         {
             tom_unlock_btn.SetActive(true);
-            select_btn_dog.SetActive(false);
+            Select_btn_cat.SetActive(false);
             selector3.SetActive(false);
             Tom_name_box.SetActive(false);
         }

@@ -535,8 +535,7 @@ public partial class UIHandler : MonoBehaviour
 			jump_price = md + 250;
 			j_price = j_price + 1;
 			PlayerPrefs.SetInt ("jump_price",jump_price);
-			// From level 1 up, the label shows the cost of the current purchase md, not md + 250.
-			jump_pricelabel.text = md.ToString ();
+			jump_pricelabel.text = jump_price.ToString ();
 		}
 		if (player_score >= md) 
 		{
@@ -641,7 +640,7 @@ public partial class UIHandler : MonoBehaviour
 		if (num_c == 0) {
 			md = 250;
 			coins_price = md + 250;
-			coins_pricelabel.text = md.ToString ();
+			coins_pricelabel.text = coins_price.ToString ();
 			PlayerPrefs.SetInt ("coin_price",coins_price);
 		}
 		else{
@@ -649,7 +648,7 @@ public partial class UIHandler : MonoBehaviour
 			coins_price = md + 250;
 			c_price = c_price + 1;
 			PlayerPrefs.SetInt ("coin_price",coins_price);
-			coins_pricelabel.text = md.ToString ();
+			coins_pricelabel.text = coins_price.ToString ();
 		}
 		if (player_score >= md) 
 		{

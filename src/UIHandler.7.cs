@@ -169,8 +169,8 @@ public partial class UIHandler : MonoBehaviour
 		mission_btn_animator.SetBool("mission_btn_forward", true);
 		mission_btn_animator.SetBool("mission_btn_backward", false);
 
+		mission_bars_animator.SetBool("bar_forward", true);
 		mission_bars_animator.SetBool("bar_backward", false);
-		mission_bars_animator.SetBool("bar_backward", true);
 
 		reward_box_animator.SetBool("R_box_forward", false);
 		reward_box_animator.SetBool("R_box_backward", true);
@@ -791,7 +791,7 @@ public partial class UIHandler : MonoBehaviour
 				Fish_count_txt.text = count.ToString();
 				PlayerPrefs.SetInt("fish_count", fishes);
 			}
-			else if (fishes <= 20)
+			else
 			{
 				Gifts[2].SetActive(false);
 

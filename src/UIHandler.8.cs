@@ -605,7 +605,7 @@ public partial class UIHandler : MonoBehaviour
 			Day4Image.GetComponent<Image>().color = Color.white;
 			Day5Image.GetComponent<Image>().color = Color.white;
 
-			CoinTextMission.text = 1050 + string.Empty;
+			CoinTextMission.text = 1000 + string.Empty;
 		}
 		else if (day == 4)
 		{
@@ -739,9 +739,8 @@ public partial class UIHandler : MonoBehaviour
 		}
 
 
-		// Task1Status is tested twice and Task3Status never, so mission 1 advances to mission 2
-		// once tasks 1 and 2 are true, whatever the screenshot task holds.
-		if (Task1Status.Equals("true") && Task2Status.Equals("true") && Task1Status.Equals("true"))  //Mission1 Task1 Will be Checked in onGameOver and printed
+		// Mission 1 advances to mission 2 once all three tasks are true.
+		if (Task1Status.Equals("true") && Task2Status.Equals("true") && Task3Status.Equals("true"))  //Mission1 Task1 Will be Checked in onGameOver and printed
 		{
 
 			// The new mission only shows on the next DailyMission call; this call keeps showing
