@@ -53,9 +53,21 @@ settings: PLAYERPREFS_FILE (the saved state), SYSTEM_LANGUAGE (e.g. Spanish, Ara
         Application.systemLanguage = string.IsNullOrEmpty(language) ? Application.FromCulture(CultureInfo.CurrentUICulture)
             : Enum.Parse<SystemLanguage>(language, true);
         Engine.Outside = line => Console.WriteLine("[outside] " + line);
+        FreshStatics();
         Scene = Scene.Build();
         Engine.Frame();
         return Scene;
+    }
+
+    // A start is a new process for the game: its static fields hold their first values again.
+    static System.Collections.Generic.Dictionary<FieldInfo, object> firstValues;
+    static void FreshStatics()
+    {
+        var fields = typeof(StaticClass).Assembly.GetTypes()
+            .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+            .Where(f => !f.IsLiteral && !f.IsInitOnly);
+        if (firstValues == null) firstValues = fields.ToDictionary(f => f, f => f.GetValue(null));
+        else foreach (var kv in firstValues) kv.Key.SetValue(null, kv.Value);
     }
 
     /// <summary>Carries out one command and returns what it prints.</summary>

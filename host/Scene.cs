@@ -103,6 +103,7 @@ public class Scene
 
         foreach (var script in Engine.Objects.SelectMany(g => g.GetComponentsInChildren<MonoBehaviour>(true)).ToList())
             FillFields(script);
+        Game.CoinBoosterSlider.maxValue = 250;
     }
 
     void LayPlayer()
@@ -221,7 +222,8 @@ public class Scene
         Hurdle(group.transform, lane, from + 260);
         Hurdle(group.transform, (lane + 1) % 3, from + 340);
         var pickups = new[] { "coinSet", "giftBox", "magnet", "powerUp", "multiplier" };
-        for (int i = 0; i < pickups.Length; i++) Coin(set.transform, Lanes[(i + index) % 3], from + 110 + 12 * i, pickups[i]);
+        for (int i = 0; i < pickups.Length; i++) Coin(set.transform, Lanes[1], from + 110 + 12 * i, pickups[i]);
+        for (int i = 0; i < 3; i++) Coin(set.transform, Lanes[0], from + 160 + 3 * i);
         set.SetActive(false);
         return set;
     }
@@ -247,8 +249,9 @@ public class Scene
         var backCubes = new GameObject[4];
         for (int i = 0; i < 4; i++)
         {
-            var holder = Make("Bot" + (i + 1) + " holder", new Vector3(0, 0, StartZ + 60 + 30 * i), front.transform);
-            var bot = Bot(holder.transform, "Bot" + (i + 1), Lanes[1]);
+            // The rivals race ahead in the side lanes, 15 a second; the runner catches them later.
+            var holder = Make("Bot" + (i + 1) + " holder", new Vector3(0, 0, RunZ + 150 + 25 * i), front.transform);
+            var bot = Bot(holder.transform, "Bot" + (i + 1), Lanes[i % 2 * 2]);
             cubes[i] = Make("BotCube" + (i + 1), bot.transform.position + Vector3.forward, front.transform);
             var backHolder = Make("Bot" + (i + 5) + " holder", new Vector3(0, 0, -60 - 10 * i), back.transform);
             Bot(backHolder.transform, "Bot" + (i + 5), Lanes[i % 3]);

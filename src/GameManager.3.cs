@@ -701,10 +701,12 @@ public partial class GameManager : MonoBehaviour
     void InputHandle()
     {
         StartCoroutine(SwipeHandler());
+        StartCoroutine(KeyBoardHandler());
     }
     void InputHandleTutorial()
     {
         StartCoroutine(SwipeHandlerTutorial());
+        StartCoroutine(KeyBoardHandlerTutorial());
     }
     IEnumerator KeyBoardHandlerTutorial()
     {

@@ -185,7 +185,8 @@ namespace UnityEngine
             {
                 if (c.gameObject.layer == IgnoreRaycastLayer || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
                 Bounds b = c.bounds.Expanded(radius);
-                if (b.Contains(origin)) continue;
+                // A collider the cast starts in or on (within 0.01) is not hit.
+                if (b.Expanded(0.01f).Contains(origin)) continue;
                 if (Slab(origin, dir, b, out float t, out Vector3 n) && t <= maxDistance && t < best)
                 {
                     best = t;
