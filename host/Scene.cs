@@ -86,8 +86,7 @@ public class Scene
         LayTracks();
         LayBots();
 
-        var increase = Make("IncreaseSpeed", new Vector3(Lanes[1], 1.5f, 300f));
-        Box(increase, new Vector3(40, 6, 2), true);
+        var increase = Helper(null, "IncreaseSpeed", new Vector3(Lanes[1], 1.5f, 300f), new Vector3(40, 6, 2));
         increase.AddComponent<IncreaseSpeed>();
         Share("IncreaseSpeedCollider", increase);
         Share("distanceCalculator", Make("distanceCalculator", new Vector3(Lanes[1], PlayerY, RunZ)));
@@ -183,12 +182,9 @@ public class Scene
         var ground = Make("Ground", new Vector3(Lanes[1], 0, z + TrackLength / 2), track.transform);
         Box(ground, new Vector3(40, 1, TrackLength));
         ground.AddComponent<IsGrounded>();
-        Box(Make("Trigger", new Vector3(Lanes[1], 1.5f, z + 250), track.transform), new Vector3(40, 6, 2), true);
-        var respawn = Make("RespawnDailyTask", new Vector3(Lanes[1], 1.5f, z + 255), track.transform);
-        Box(respawn, new Vector3(40, 6, 2), true);
-        respawn.AddComponent<RespawnDailyTask>();
-        var mud = Make("MudSplash", new Vector3(Lanes[1], 1f, z + 260), track.transform);
-        Box(mud, new Vector3(40, 1, 2), true);
+        Helper(track.transform, "Trigger", new Vector3(Lanes[1], 1.5f, 250), new Vector3(40, 6, 2));
+        Helper(track.transform, "RespawnDailyTask", new Vector3(Lanes[1], 1.5f, 255), new Vector3(40, 6, 2)).AddComponent<RespawnDailyTask>();
+        var mud = Helper(track.transform, "MudSplash", new Vector3(Lanes[1], 1f, 260), new Vector3(40, 1, 2));
         mud.AddComponent<ParticleSystem>();
         mud.AddComponent<MudSplash>();
         return track;
@@ -217,10 +213,9 @@ public class Scene
         var set = Make(name + " " + index, track.transform.position, track.transform);
         var group = Make("Hurdles", set.transform.position, set.transform);
         Make("LetterPoint", new Vector3(Lanes[2], PlayerY, track.transform.position.z + from + 100), set.transform);
-        int lane = index % 3;
         Hurdle(group.transform, 1, from + 180);
-        Hurdle(group.transform, lane, from + 260);
-        Hurdle(group.transform, (lane + 1) % 3, from + 340);
+        Hurdle(group.transform, 2, from + 260);
+        Hurdle(group.transform, 0, from + 340);
         var pickups = new[] { "coinSet", "giftBox", "magnet", "powerUp", "multiplier" };
         for (int i = 0; i < pickups.Length; i++) Coin(set.transform, Lanes[1], from + 110 + 12 * i, pickups[i]);
         for (int i = 0; i < 3; i++) Coin(set.transform, Lanes[0], from + 160 + 3 * i);
@@ -242,23 +237,34 @@ public class Scene
     void LayBots()
     {
         var front = Make("BotManager", new Vector3(0, 0, 0));
-        var back = Make("BotsBackStartManager", new Vector3(0, 0, -60));
+        var back = Make("BotsBackStartManager", new Vector3(0, 0, 0));
         Share("BotManager", front);
         Share("BotsBackStartManager", back);
         var cubes = new GameObject[4];
         var backCubes = new GameObject[4];
+        // The rivals ahead race at 15 a second, from the side lanes to the middle once near the
+        // runner, who catches the first at about z 400. The ones behind start behind the start line and run 5 a second faster than
+        // the runner: one in the middle lane, the others in the right lane.
+        float[] frontZ = { RunZ + 100, RunZ + 200, RunZ + 250, RunZ + 300 };
         for (int i = 0; i < 4; i++)
         {
-            // The rivals race ahead in the side lanes, 15 a second; the runner catches them later.
-            var holder = Make("Bot" + (i + 1) + " holder", new Vector3(0, 0, RunZ + 150 + 25 * i), front.transform);
+            var holder = Make("Bot" + (i + 1) + " holder", new Vector3(0, 0, frontZ[i]), front.transform);
             var bot = Bot(holder.transform, "Bot" + (i + 1), Lanes[i % 2 * 2]);
+            Helper(bot.transform, "KnockOutBots", new Vector3(0, 1, -1), new Vector3(12, 2, 0.5f)).AddComponent<KnockOutBots>();
             cubes[i] = Make("BotCube" + (i + 1), bot.transform.position + Vector3.forward, front.transform);
-            var backHolder = Make("Bot" + (i + 5) + " holder", new Vector3(0, 0, -60 - 10 * i), back.transform);
-            Bot(backHolder.transform, "Bot" + (i + 5), Lanes[i % 3]);
-            backCubes[i] = Make("BotBackCube" + (i + 1), backHolder.transform.position + Vector3.forward, back.transform);
+            var backHolder = Make("Bot" + (i + 5) + " holder", new Vector3(0, 0, StartZ - 20 - 10 * i), back.transform);
+            var backBot = Bot(backHolder.transform, "Bot" + (i + 5), Lanes[i == 0 ? 1 : 2]);
+            Helper(backBot.transform, "OverTake", new Vector3(0, 1, 0), new Vector3(12, 2, 0.5f)).AddComponent<OverTake>();
+            backCubes[i] = Make("BotBackCube" + (i + 1), backBot.transform.position + Vector3.forward, back.transform);
         }
         Share("BotCube", cubes);
         Share("BotBackCube", backCubes);
+        // Around the runner: rivals ahead start racing, those left behind are sent far ahead,
+        // those coming from behind start chasing.
+        Helper(Player.transform, "ActivateBot", new Vector3(0, 0, 30), new Vector3(40, 4, 54)).AddComponent<ActivateBot>();
+        Helper(Player.transform, "ActivateBackBots", new Vector3(0, 0, -19), new Vector3(40, 4, 42)).AddComponent<ActivateBackBots>();
+        Helper(Player.transform, "DeactivateBot", new Vector3(0, 0, -55), new Vector3(40, 4, 10)).AddComponent<DeactivateBot>();
+
         var starts = Make("StartsBots", new Vector3(0, 0, 0));
         Share("StartsBots", starts);
         Share("startBots", Enumerable.Range(0, 3).Select(i =>
@@ -267,6 +273,15 @@ public class Scene
             g.AddComponent<Animation>();
             return g;
         }).ToArray());
+    }
+
+    // A trigger that only scripts notice: on the Ignore Raycast layer, so no ray stops at it.
+    static GameObject Helper(Transform parent, string name, Vector3 offset, Vector3 size)
+    {
+        var g = Make(name, (parent == null ? Vector3.zero : parent.position) + offset, parent);
+        g.layer = 2;
+        Box(g, size, true);
+        return g;
     }
 
     static GameObject Bot(Transform holder, string tag, float x)

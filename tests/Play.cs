@@ -1,15 +1,19 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>Starts the game through the host, from a saved state, as a player would.</summary>
 public static class Play
 {
-    public static Scene Start(string prefs = "Tutorial\ti\t1")
+    public static Scene Start(string prefs = "Tutorial = 1")
     {
         string dir = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
-        File.WriteAllText(Path.Combine(dir, "prefs.txt"), prefs.Replace(" = ", "\ti\t").Replace("; ", "\n") + "\n");
+        // "name = 3" saves a number, "name = 'text'" a text; entries are split by "; ".
+        var lines = prefs.Split("; ", StringSplitOptions.RemoveEmptyEntries).Select(p => p.Split(" = ")).Select(p =>
+            p[1].StartsWith("'") ? p[0] + "\ts\t" + p[1].Trim('\'') : p[0] + "\ti\t" + p[1]);
+        File.WriteAllLines(Path.Combine(dir, "prefs.txt"), lines);
         Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Path.Combine(dir, "prefs.txt"));
         return Program.Start();
     }

@@ -212,3 +212,134 @@ public class RunTests
         Assert.False(StaticClass.gameOver);
     }
 }
+
+public class RunWorldTests
+{
+    static string OverTakeText(Scene scene) => scene.Game.OverTakePlayerText.transform.GetChild(0).GetComponent<UnityEngine.UI.Text>().text;
+
+    [Fact]
+    public void RivalAheadRacesAndIsKnockedOut()
+    {
+        var scene = Play.Start();
+        Play.ToRun();
+        float rival = StaticClass.Bots[0].transform.position.z;
+        Play.Do("swipe left");
+        Play.Do("wait 6.5");
+        Assert.True(StaticClass.Bots[0].transform.position.z > rival + 90);
+        Play.Do("swipe right");
+        int coins = StaticClass.coinsCollected;
+        Play.Do("wait 3");
+        Assert.Equal("Knock Out! +100", scene.Game.knockOutText.text);
+        Assert.True(StaticClass.coinsCollected >= coins + 100);
+        Assert.Contains("unlock ACHIEVEMENT_SPARRING_SESSION_ID_PLACEHOLDER 100", PlayGamesPlatform.Instance.Sent);
+        Assert.False(StaticClass.gameOver);
+    }
+
+    [Fact]
+    public void RivalsFromBehindPassForABonusOrKnockTheRunnerDown()
+    {
+        var scene = Play.Start();
+        Play.ToRun();
+        Play.Do("swipe left");
+        // A run some way along: the rivals from behind are close.
+        var chaser = StaticClass.botsStartBack[0].transform;
+        StaticClass.BotsBackStartManager.transform.position += Vector3.forward * (scene.Player.transform.position.z - 10 - chaser.position.z);
+        int coins = StaticClass.coinsCollected;
+        Play.Do("wait 2");
+        Assert.Equal("Succefully Avoid +10", OverTakeText(scene));
+        Assert.Equal(coins + 10, StaticClass.coinsCollected);
+        Assert.False(StaticClass.gameOver);
+
+        Play.Do("swipe right");
+        Play.Do("wait 2");
+        Assert.True(StaticClass.gameOver);
+        Assert.Equal(0.2f, Time.timeScale);
+    }
+
+    [Fact]
+    public void DailyWordLettersAreCollected()
+    {
+        var scene = Play.Start("Tutorial = 1; DailyTaskIndex = 0; StartedTaskDate = '" + System.DateTime.Now + "'");
+        Play.ToRun();
+        Assert.Equal("PET", scene.Game.TaskText.text);
+        var letter = GameObject.Find("p");
+        Assert.Equal(new Vector3(Scene.Lanes[2], Scene.PlayerY, Scene.RunZ + 100), letter.transform.position);
+        Play.Do("key RightArrow");
+        Play.Do("wait 3.5");
+        Assert.Equal(1, PlayerPrefs.GetInt("lettersCollected"));
+        Assert.Equal("P", scene.Game.CompletingTask.text);
+        Assert.Equal("e is left", scene.Game.RunningPanelTaskBehind.text);
+    }
+
+    [Theory]
+    [InlineData(1, 500)]
+    [InlineData(3, 1000)]
+    [InlineData(5, 2500)]
+    public void FinishedWordPaysByDay(int day, int reward)
+    {
+        var scene = Play.Start("Tutorial = 1; DailyTaskIndex = 0; lettersCollected = 2; DayCoins = " + day + "; StartedTaskDate = '" + System.DateTime.Now + "'");
+        Play.ToRun();
+        Play.Do("key RightArrow");
+        int coins = StaticClass.coinsCollected;
+        Play.Do("wait 3.5");
+        Assert.Equal(3, PlayerPrefs.GetInt("lettersCollected"));
+        Assert.Equal("true", PlayerPrefs.GetString("CompletedTask"));
+        Assert.Equal("Completed", scene.Game.RunningPanelTaskBehind.text);
+        Assert.InRange(StaticClass.coinsCollected, coins + reward, coins + reward + 10);
+    }
+
+    [Fact]
+    public void MissionOneNeedsAllThreeTasksThenAdvances()
+    {
+        var scene = Play.Start("Tutorial = 1; ActiveMission = 1; Mission1Coins = 490");
+        Play.ToRun();
+        Play.Do("wait 1.5");
+        Assert.Equal("true", PlayerPrefs.GetString("Mission1Task1"));
+        Assert.Equal("true", PlayerPrefs.GetString("Mission1Task2"));
+        Assert.True(scene.Game.tick[0].gameObject.activeSelf);
+        Assert.Equal("0%", scene.Game.taskPercent[2].text);
+        Assert.Equal(1, PlayerPrefs.GetInt("ActiveMission"));
+        Play.Do("wait 3.5");
+        Assert.Equal("true", PlayerPrefs.GetString("Mission1Task3"));
+        Assert.Equal(2, PlayerPrefs.GetInt("ActiveMission"));
+    }
+
+    [Fact]
+    public void ShieldMissionCountsOnlyShieldsActivated()
+    {
+        Play.Start("Tutorial = 1; ActiveMission = 4");
+        Play.ToRun();
+        for (int i = 0; i < 3; i++) Play.Do("click GameManager.ShieldActivated");
+        Assert.Equal("false", PlayerPrefs.GetString("Mission4Task3", "false"));
+
+        Play.Start("Tutorial = 1; ActiveMission = 4; shield_price = 3");
+        Play.ToRun();
+        for (int i = 0; i < 3; i++) Play.Do("click GameManager.ShieldActivated");
+        Assert.Equal("true", PlayerPrefs.GetString("Mission4Task3"));
+    }
+
+    [Fact]
+    public void AchievementsGoToTheService()
+    {
+        Play.Start("Tutorial = 1; knockoutAchiement = 50");
+        Play.ToRun();
+        Assert.Contains("increment ACHIEVEMENT_ROCKY_KNOCKOUTS_ID_PLACEHOLDER 5", PlayGamesPlatform.Instance.Sent);
+    }
+
+    [Fact]
+    public void MudSplashFadesTheImagesAndPlaysTheSound()
+    {
+        var scene = Play.Start();
+        Play.ToRun();
+        var images = Enumerable.Range(1, 5).Select(i => GameObject.FindGameObjectWithTag("M_splash" + i).GetComponent<CanvasGroup>()).ToArray();
+        var shown = new bool[5];
+        for (int frame = 0; frame < 150; frame++)
+        {
+            Engine.Frame();
+            for (int i = 0; i < 5; i++) shown[i] |= images[i].alpha > 0;
+        }
+        Assert.All(shown, Assert.True);
+        Assert.True(scene.Game.SplashSound.isPlaying);
+        Assert.True(scene.Player.transform.position.z > 260);
+    }
+}
