@@ -216,6 +216,10 @@ public class Scene
         Hurdle(group.transform, 1, from + 180);
         Hurdle(group.transform, 2, from + 260);
         Hurdle(group.transform, 0, from + 340);
+        // A raised truck trailer: roll under it.
+        var truck = Hurdle(group.transform, 0, from + 300, "truck");
+        truck.transform.position += new Vector3(0, 1f, 0);
+        truck.GetComponent<BoxCollider>().size = new Vector3(2, 1.5f, 4);
         var pickups = new[] { "coinSet", "giftBox", "magnet", "powerUp", "multiplier" };
         for (int i = 0; i < pickups.Length; i++) Coin(set.transform, Lanes[1], from + 110 + 12 * i, pickups[i]);
         for (int i = 0; i < 3; i++) Coin(set.transform, Lanes[0], from + 160 + 3 * i);

@@ -140,6 +140,26 @@ public class RunTests
     }
 
     [Fact]
+    public void RaisedTruckEndsTheRunUnlessRolledUnder()
+    {
+        var scene = Play.Start();
+        Play.ToRun();
+        Play.Do("swipe left");
+        Play.Do("wait 11.5");
+        Assert.True(StaticClass.gameOver);
+        Assert.InRange(scene.Player.transform.position.z, 445, 450);
+
+        scene = Play.Start();
+        Play.ToRun();
+        Play.Do("swipe left");
+        Play.Do("wait 9.8");
+        Play.Do("swipe down");
+        Play.Do("wait 1.2");
+        Assert.False(StaticClass.gameOver);
+        Assert.True(scene.Player.transform.position.z > 455);
+    }
+
+    [Fact]
     public void PauseAndResumeByButtonAndEscape()
     {
         var scene = Play.Start();
