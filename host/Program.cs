@@ -59,11 +59,12 @@ settings: PLAYERPREFS_FILE (the saved state), SYSTEM_LANGUAGE (e.g. Spanish, Ara
         return Scene;
     }
 
-    // A start is a new process for the game: its static fields hold their first values again.
+    // A start is a new process for the game: its static fields, and the ad plug-in's, hold their
+    // first values again.
     static System.Collections.Generic.Dictionary<FieldInfo, object> firstValues;
     static void FreshStatics()
     {
-        var fields = typeof(StaticClass).Assembly.GetTypes()
+        var fields = typeof(StaticClass).Assembly.GetTypes().Append(typeof(admob.Admob))
             .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
             .Where(f => !f.IsLiteral && !f.IsInitOnly);
         if (firstValues == null) firstValues = fields.ToDictionary(f => f, f => f.GetValue(null));

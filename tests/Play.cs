@@ -23,8 +23,19 @@ public static class Play
     {
         string printed = Program.Run(command);
         if (Engine.Errors.Count > 0) throw new Exception("script error", Engine.Errors[0]);
+        if (command.StartsWith("click") && printed != "") throw new Exception(printed);
         return printed;
     }
+
+    /// <summary>Starts the game again from what the last start saved.</summary>
+    public static Scene Restart()
+    {
+        PlayerPrefs.Save();
+        return Program.Start();
+    }
+
+    /// <summary>The splash and the door intro, up to the main menu.</summary>
+    public static void ToMenu() => Do("wait 7");
 
     /// <summary>From the menu after the intro to the first frame of the run.</summary>
     public static void ToRun()
