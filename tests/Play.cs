@@ -34,6 +34,13 @@ public static class Play
         return Program.Start();
     }
 
+    /// <summary>Lets the game run until the runner has passed z (at most a minute).</summary>
+    public static void RunTo(Scene scene, float z)
+    {
+        for (int frame = 0; frame < 1800 && scene.Player.transform.position.z < z; frame++) Do("wait 0.03");
+        if (scene.Player.transform.position.z < z) throw new Exception("the runner stopped at " + scene.Player.transform.position.z);
+    }
+
     /// <summary>The splash and the door intro, up to the main menu.</summary>
     public static void ToMenu() => Do("wait 7");
 

@@ -8,6 +8,30 @@ public class RunTests
     static Vector3 PlayerAt(Scene scene) => scene.Player.transform.position;
 
     [Fact]
+    public void SpeedRisesAndTracksLeapfrogWithSetsBySpeed()
+    {
+        var scene = Play.Start();
+        Play.ToRun();
+        Assert.Equal(25, StaticClass.CubeSpeed);
+        Play.RunTo(scene, 305);
+        Assert.Equal(27, StaticClass.CubeSpeed);
+        Assert.Equal(300 + 1025.6f, GameObject.Find("IncreaseSpeed").transform.position.z, 1);
+        Assert.Contains(StaticClass.currenActiveHurdleTrak2, scene.Game.easyHurdleTrack2Speed25);
+
+        Play.Do("swipe left");
+        Play.RunTo(scene, 345);
+        Play.Do("swipe right");
+        Play.RunTo(scene, 680);
+        Play.Do("swipe right");
+        Play.RunTo(scene, 700);
+        Play.Do("swipe left");
+        Play.RunTo(scene, 770);
+        Assert.False(StaticClass.gameOver);
+        Assert.Equal(2 * Scene.TrackLength, StaticClass.Track1.transform.position.z, 1);
+        Assert.Contains(StaticClass.currenActiveHurdleTrak1, scene.Game.mediumHurdleTrack1Speed25);
+    }
+
+    [Fact]
     public void SwipesAndKeysChangeLaneJumpAndRoll()
     {
         var scene = Play.Start();
