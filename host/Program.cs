@@ -121,7 +121,7 @@ settings: PLAYERPREFS_FILE (the saved state), SYSTEM_LANGUAGE (e.g. Spanish, Ara
     {
         var panels = new[] { Scene.UI, (MonoBehaviour)Scene.Game }
             .SelectMany(s => s.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)
-                .Where(f => f.FieldType == typeof(GameObject) && new[] { "panel", "screen", "menu", "pop", "countdown" }.Any(w => f.Name.ToLower().Contains(w))
+                .Where(f => f.FieldType == typeof(GameObject) && new[] { "panel", "screen", "menu", "pop", "countdown", "purchase_coins", "comingsoon" }.Any(w => f.Name.ToLower().Contains(w))
                     || f.FieldType == typeof(Image) && f.Name.EndsWith("Image") && f.DeclaringType == typeof(GameManager))
                 .Select(f => f.GetValue(s) is Component c ? c.gameObject : (GameObject)f.GetValue(s)))
             .Where(g => g != null && g.activeInHierarchy).Select(g => g.name).Distinct();
