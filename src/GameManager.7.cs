@@ -465,22 +465,22 @@ public partial class GameManager : MonoBehaviour
             ShieldSlider.gameObject.SetActive(true);
             ShieldSlider.value = 1;
             PowerupSound.Play();
-        // Mission progress counts each shield activated.
-        int missions = PlayerPrefs.GetInt("ActiveMission");
-        if (missions == 4)
-        {
-            StaticClass.ShieldCountForMission++;
-            // The comparison uses == rather than >=, so the flag is set only at the exact moment
-            // the count reaches 3 in mission 4 (or 5 in mission 5).
-            if (StaticClass.ShieldCountForMission == 3)
-                PlayerPrefs.SetString("Mission4Task3", "true");
-        }
-        else if (missions == 5)
-        {
-            StaticClass.ShieldCountForMission++;
-            if (StaticClass.ShieldCountForMission == 5)
-                PlayerPrefs.SetString("Mission5Task2", "true");
-        }
+            // Mission progress counts each shield activated.
+            int missions = PlayerPrefs.GetInt("ActiveMission");
+            if (missions == 4)
+            {
+                StaticClass.ShieldCountForMission++;
+                // The comparison uses == rather than >=, so the flag is set only at the exact moment
+                // the count reaches 3 in mission 4 (or 5 in mission 5).
+                if (StaticClass.ShieldCountForMission == 3)
+                    PlayerPrefs.SetString("Mission4Task3", "true");
+            }
+            else if (missions == 5)
+            {
+                StaticClass.ShieldCountForMission++;
+                if (StaticClass.ShieldCountForMission == 5)
+                    PlayerPrefs.SetString("Mission5Task2", "true");
+            }
         }
     }
     /// <summary>
