@@ -351,7 +351,7 @@ public class Scene
     // Missing art: an empty object far below the track, carrying what the scripts ask of it.
     static object Blank(string name, Type type, Transform parent)
     {
-        if (type == typeof(AudioClip) || type == typeof(Sprite)) return Activator.CreateInstance(type);
+        if (type == typeof(AudioClip)) return new AudioClip();
         var g = Make(name, new Vector3(0, -1000, 0), parent);
         // The run's prompt images (left, right, jump, down, start) too.
         if (type == typeof(GameObject) && StartsHidden(name) || type == typeof(Image) && name.EndsWith("Image") && typeof(GameManager).GetField(name) != null)

@@ -55,7 +55,6 @@ namespace UnityEngine
             {
                 foreach (var b in Live().ToList()) if (b.started && b.isActiveAndEnabled) Send(b, "FixedUpdate");
                 Physics.Step(Time.fixedDeltaTime);
-                RunCoroutines(Wait.FixedUpdate);
             }
             Time.inFixed = false;
             foreach (var b in Live().ToList()) if (b.started && b.isActiveAndEnabled) Send(b, "Update");
@@ -170,13 +169,7 @@ namespace UnityEngine
             foreach (var c in coroutines.Where(c => c.owner == owner && which(c)).ToList()) { c.done = true; coroutines.Remove(c); }
         }
 
-        internal static IEnumerator InvokeLater(MonoBehaviour b, string method, float time)
-        {
-            yield return new WaitForSeconds(time);
-            Send(b, method);
-        }
-
-        enum Wait { Frame, FixedUpdate, EndOfFrame }
+        enum Wait { Frame, EndOfFrame }
 
         static void RunCoroutines(Wait phase)
         {
@@ -197,7 +190,6 @@ namespace UnityEngine
                 case WaitForSeconds w: return phase == Wait.Frame && Time.time >= w.until;
                 case WaitForSecondsRealtime w: return phase == Wait.Frame && Time.realtimeSinceStartup >= w.until;
                 case WaitForEndOfFrame _: return phase == Wait.EndOfFrame;
-                case WaitForFixedUpdate _: return phase == Wait.FixedUpdate;
                 case Coroutine other: return phase == Wait.Frame && other.done;
                 default: return phase == Wait.Frame;
             }
@@ -251,7 +243,6 @@ namespace UnityEngine
         public WaitForSecondsRealtime(float seconds) { this.seconds = seconds; }
     }
     public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
 
     public static class Time
     {

@@ -19,7 +19,6 @@ namespace UnityEngine
     {
         internal string state;
         public float normalizedTime { get; internal set; }
-        public bool IsName(string name) => state == name;
     }
 
     public enum AnimatorCullingMode { AlwaysAnimate, CullUpdateTransforms, CullCompletely }
@@ -40,7 +39,6 @@ namespace UnityEngine
         public bool GetBool(string name) => bools.TryGetValue(name, out var v) && v;
         public void SetFloat(string name, float value) => floats[name] = value;
         public float GetFloat(string name) => floats.TryGetValue(name, out var v) ? v : 0;
-        public void SetTrigger(string name) => bools[name] = true;
         public void Play(string stateName) => Play(stateName, 0, 0);
         public void Play(string stateName, int layer) => Play(stateName, layer, 0);
         public void Play(string stateName, int layer, float normalizedTime)
@@ -74,9 +72,6 @@ namespace UnityEngine
         public bool enabled;
     }
 
-    public enum PlayMode { StopSameLayer, StopAll }
-    public enum QueueMode { CompleteOthers, PlayNow }
-
     public class Animation : Behaviour
     {
         readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
@@ -101,21 +96,16 @@ namespace UnityEngine
         public bool isPlaying => Playing != null;
         public bool Play() => Playing != null;
         public bool Play(string clip) { playing = clip; playStart = Time.time; queued.Clear(); _ = this[clip]; return true; }
-        public bool Play(string clip, PlayMode mode) => Play(clip);
         public void CrossFade(string clip) => Play(clip);
         public void CrossFade(string clip, float fadeLength) => Play(clip);
-        public void CrossFade(string clip, float fadeLength, PlayMode mode) => Play(clip);
         public AnimationState PlayQueued(string clip)
         {
             if (Playing == null) Play(clip); else queued.Add(clip);
             return this[clip];
         }
-        public AnimationState PlayQueued(string clip, QueueMode mode) => mode == QueueMode.PlayNow && Play(clip) ? this[clip] : PlayQueued(clip);
         public AnimationState CrossFadeQueued(string clip) => PlayQueued(clip);
         public AnimationState CrossFadeQueued(string clip, float fadeLength) => PlayQueued(clip);
-        public AnimationState CrossFadeQueued(string clip, float fadeLength, QueueMode mode) => PlayQueued(clip, mode);
         public bool IsPlaying(string clip) => Playing == clip;
-        public void Stop() { playing = null; queued.Clear(); }
     }
 
     public class AudioClip : Object { }
@@ -124,14 +114,9 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public float volume = 1;
-        public float pitch = 1;
-        public bool mute, loop, playOnAwake;
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
-        public void Pause() { isPlaying = false; }
-        public void PlayOneShot(AudioClip c) { clip = c; }
-        public void PlayOneShot(AudioClip c, float volumeScale) { clip = c; }
     }
 
     public static class AudioListener
@@ -145,8 +130,6 @@ namespace UnityEngine
         public float playbackSpeed = 1;
         public bool isPlaying { get; private set; }
         public void Play(bool withChildren = true) { isPlaying = true; }
-        public void Stop() { isPlaying = false; }
-        public void Clear() { }
     }
 
     public class Renderer : Component
@@ -154,7 +137,6 @@ namespace UnityEngine
         public bool enabled = true;
     }
     public class MeshRenderer : Renderer { }
-    public class SkinnedMeshRenderer : Renderer { }
 
     public enum TextureFormat { RGB24, RGBA32, ARGB32 }
 
@@ -169,7 +151,6 @@ namespace UnityEngine
         public static RenderTexture active;
         internal byte[] pixels;
         public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; pixels = new byte[width * height * 3]; }
-        public void Release() { }
     }
 
     public class Texture2D : Texture
@@ -187,7 +168,6 @@ namespace UnityEngine
             for (int y = 0; y < (int)source.height && y + destY < height && y < src.height; y++)
                 Array.Copy(src.pixels, y * src.width * 3, rgb, ((y + destY) * width + destX) * 3, Math.Min(src.width, width - destX) * 3);
         }
-        public void Apply() { }
 
         public byte[] EncodeToPNG()
         {
@@ -230,7 +210,6 @@ namespace UnityEngine
     {
         public RenderTexture targetTexture;
         public float nearClipPlane = 0.3f;
-        public float fieldOfView = 60;
         public static Camera main => GameObject.FindGameObjectWithTag("MainCamera")?.GetComponent<Camera>();
         // Nothing is drawn: the target keeps its blank pixels.
         public void Render() { }

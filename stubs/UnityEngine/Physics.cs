@@ -9,7 +9,6 @@ using System.Linq;
 namespace UnityEngine
 {
     public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
-    public enum QueryTriggerInteraction { UseGlobal, Ignore, Collide }
 
     public struct Bounds
     {
@@ -99,8 +98,6 @@ namespace UnityEngine
         public Vector3 angularVelocity;
         public bool useGravity = true;
         public bool isKinematic;
-        public float mass = 1;
-        public bool detectCollisions = true;
         public float maxDepenetrationVelocity = 10;
         public Vector3 position { get => transform.position; set => transform.position = value; }
         public Quaternion rotation { get => transform.rotation; set => transform.rotation = value; }
@@ -110,22 +107,18 @@ namespace UnityEngine
             if (isKinematic) return;
             switch (mode)
             {
-                case ForceMode.Impulse: velocity += force / mass; break;
+                case ForceMode.Impulse: velocity += force; break;
                 case ForceMode.VelocityChange: velocity += force; break;
-                case ForceMode.Force: velocity += force / mass * Time.fixedDeltaTime; break;
+                case ForceMode.Force: velocity += force * Time.fixedDeltaTime; break;
                 default: velocity += force * Time.fixedDeltaTime; break;
             }
         }
-        public void MovePosition(Vector3 p) => transform.position = p;
-        public void Sleep() { velocity = Vector3.zero; }
-        public void WakeUp() { }
     }
 
     public struct Ray
     {
         public Vector3 origin, direction;
         public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
-        public Vector3 GetPoint(float d) => origin + direction * d;
     }
 
     public struct RaycastHit
@@ -135,15 +128,12 @@ namespace UnityEngine
         public Vector3 normal { get; internal set; }
         public float distance { get; internal set; }
         public Transform transform => collider == null ? null : (collider.attachedRigidbody?.transform ?? collider.transform);
-        public Rigidbody rigidbody => collider?.attachedRigidbody;
     }
 
     public class Collision
     {
         public Collider collider { get; internal set; }
         public GameObject gameObject => collider.attachedRigidbody?.gameObject ?? collider.gameObject;
-        public Transform transform => gameObject.transform;
-        public Rigidbody rigidbody => collider.attachedRigidbody;
     }
 
     public static class Physics

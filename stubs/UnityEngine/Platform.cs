@@ -13,9 +13,7 @@ namespace UnityEngine
 
     public struct Touch
     {
-        public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
         public TouchPhase phase { get; set; }
     }
 
@@ -27,11 +25,7 @@ namespace UnityEngine
         static Touch[] current = new Touch[0];
 
         public static Touch[] touches => current;
-        public static int touchCount => current.Length;
-        public static Touch GetTouch(int i) => current[i];
         public static bool GetKeyDown(KeyCode key) => down.Contains(key);
-        public static bool GetKey(KeyCode key) => down.Contains(key);
-        public static bool anyKeyDown => down.Count > 0;
 
         /// <summary>Host: the key is down for one frame, the next one.</summary>
         public static void PressKey(KeyCode key) => keyQueue.Enqueue(key);
@@ -40,11 +34,9 @@ namespace UnityEngine
         public static void Swipe(Vector2 from, Vector2 to)
         {
             touchQueue.Enqueue(new[] { new Touch { position = from, phase = TouchPhase.Began } });
-            touchQueue.Enqueue(new[] { new Touch { position = to, deltaPosition = to - from, phase = TouchPhase.Moved } });
+            touchQueue.Enqueue(new[] { new Touch { position = to, phase = TouchPhase.Moved } });
             touchQueue.Enqueue(new[] { new Touch { position = to, phase = TouchPhase.Ended } });
         }
-
-        public static bool Idle => keyQueue.Count == 0 && touchQueue.Count == 0;
 
         internal static void Reset() { keyQueue.Clear(); touchQueue.Clear(); down.Clear(); current = new Touch[0]; }
         internal static void BeginFrame()
@@ -92,9 +84,6 @@ namespace UnityEngine
         public static void SetInt(string key, int value) => Set(key, value);
         public static void SetFloat(string key, float value) => Set(key, value);
         public static void SetString(string key, string value) => Set(key, value);
-        public static bool HasKey(string key) => Values.ContainsKey(key);
-        public static void DeleteKey(string key) { Values.Remove(key); dirty = true; }
-        public static void DeleteAll() { Values.Clear(); dirty = true; }
         public static void Save() { dirty = true; Flush(); }
 
         internal static void Flush()
@@ -117,15 +106,12 @@ namespace UnityEngine
         Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Hindi, Unknown
     }
 
-    public enum RuntimePlatform { LinuxPlayer, Android }
-
     public static class Application
     {
         /// <summary>The device language; the host may set it, else it follows the OS language.</summary>
         public static SystemLanguage systemLanguage = FromCulture(CultureInfo.CurrentUICulture);
         public static string persistentDataPath = Path.Combine(Path.GetTempPath(), "persistent");
         public static bool isEditor => false;
-        public static RuntimePlatform platform => RuntimePlatform.Android;
         public static int targetFrameRate = -1;
 
         public static SystemLanguage FromCulture(CultureInfo culture)

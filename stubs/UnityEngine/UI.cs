@@ -2,24 +2,11 @@
 // canvas groups that hold what the scripts set, so the host can print what the screen shows.
 namespace UnityEngine
 {
-    public class Sprite : Object { }
     public class Canvas : Behaviour { }
     public class CanvasGroup : Component
     {
         public float alpha = 1;
         public bool interactable = true;
-        public bool blocksRaycasts = true;
-    }
-}
-
-namespace UnityEngine.Events
-{
-    public class UnityEvent
-    {
-        System.Action calls = () => { };
-        public void AddListener(System.Action call) => calls += call;
-        public void RemoveAllListeners() => calls = () => { };
-        public void Invoke() => calls();
     }
 }
 
@@ -28,19 +15,15 @@ namespace UnityEngine.UI
     public class Graphic : Behaviour
     {
         public Color color = Color.white;
-        public bool raycastTarget = true;
     }
 
     public class Text : Graphic
     {
         public string text = "";
-        public int fontSize = 14;
     }
 
     public class Image : Graphic
     {
-        public Sprite sprite;
-        public float fillAmount = 1;
     }
 
     public class Selectable : Behaviour
@@ -49,10 +32,7 @@ namespace UnityEngine.UI
         public Image image => GetComponent<Image>();
     }
 
-    public class Button : Selectable
-    {
-        public Events.UnityEvent onClick = new Events.UnityEvent();
-    }
+    public class Button : Selectable { }
 
     public class Slider : Selectable
     {
