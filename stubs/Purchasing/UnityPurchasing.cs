@@ -33,8 +33,7 @@ namespace UnityEngine.Purchasing
     {
         public string id { get; }
         public string storeSpecificId => id;
-        public ProductType type { get; }
-        public ProductDefinition(string id, ProductType type) { this.id = id; this.type = type; }
+        public ProductDefinition(string id) { this.id = id; }
     }
 
     public class Product
@@ -49,7 +48,6 @@ namespace UnityEngine.Purchasing
         readonly List<Product> all;
         internal ProductCollection(IEnumerable<Product> products) { all = products.ToList(); }
         public Product WithID(string id) => all.FirstOrDefault(p => p.definition.id == id);
-        public Product[] all_products => all.ToArray();
     }
 
     public class PurchaseEventArgs
@@ -69,7 +67,7 @@ namespace UnityEngine.Purchasing
         public static ConfigurationBuilder Instance(IPurchasingModule module) => new ConfigurationBuilder();
         public ConfigurationBuilder AddProduct(string id, ProductType type)
         {
-            products.Add(new ProductDefinition(id, type));
+            products.Add(new ProductDefinition(id));
             return this;
         }
     }
