@@ -34,6 +34,7 @@ namespace UnityEngine
             transform.Attach(this);
             components.Add(transform);
             Engine.objects.Add(this);
+            Engine.version++;
         }
         public GameObject gameObject => this;
         public bool activeSelf => activeSelfFlag;

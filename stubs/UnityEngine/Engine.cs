@@ -13,6 +13,8 @@ namespace UnityEngine
     public static class Engine
     {
         internal static readonly List<GameObject> objects = new List<GameObject>();
+        /// <summary>Grows whenever an object or component is added or the scene is cleared.</summary>
+        internal static int version;
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         static bool loading;
@@ -26,7 +28,7 @@ namespace UnityEngine
         /// <summary>Clears the scene and all engine state, so that a new scene can be built.</summary>
         public static void Reset()
         {
-            objects.Clear(); coroutines.Clear(); Errors.Clear();
+            objects.Clear(); coroutines.Clear(); Errors.Clear(); version++;
             Time.Reset(); Input.Reset(); Physics.Reset(); PlayerPrefs.Reload();
             AudioListener.volume = 1; AudioListener.pause = false;
             QuitRequested = false; loading = false;
@@ -53,16 +55,22 @@ namespace UnityEngine
                 if (!b.started && b.isActiveAndEnabled) { b.started = true; Send(b, "Start"); }
             while (Time.NextFixedStep())
             {
-                foreach (var b in Live().ToList()) if (b.started && b.isActiveAndEnabled) Send(b, "FixedUpdate");
+                Broadcast("FixedUpdate");
                 Physics.Step(Time.fixedDeltaTime);
             }
             Time.inFixed = false;
-            foreach (var b in Live().ToList()) if (b.started && b.isActiveAndEnabled) Send(b, "Update");
+            Broadcast("Update");
             RunCoroutines(Wait.Frame);
             foreach (var a in objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Animator>()).ToList()) a.Tick(Time.deltaTime);
-            foreach (var b in Live().ToList()) if (b.started && b.isActiveAndEnabled) Send(b, "LateUpdate");
+            Broadcast("LateUpdate");
             RunCoroutines(Wait.EndOfFrame);
             PlayerPrefs.Flush();
+        }
+
+        // A frame message goes to every started, enabled behaviour on an active object.
+        static void Broadcast(string message)
+        {
+            foreach (var b in Live().ToList()) if (b.started && b.isActiveAndEnabled) Send(b, message);
         }
 
         static IEnumerable<MonoBehaviour> Live() =>
@@ -70,6 +78,7 @@ namespace UnityEngine
 
         internal static void Added(Component c)
         {
+            version++;
             if (loading || !c.gameObject.activeInHierarchy) return;
             if (c is MonoBehaviour b) Wake(b);
         }

@@ -150,8 +150,19 @@ namespace UnityEngine
             ignored.Clear(); triggerPairs.Clear(); touchPairs.Clear();
         }
 
-        static List<Collider> All() => Engine.objects.Where(g => g.activeInHierarchy)
-            .SelectMany(g => g.components.OfType<Collider>()).Where(c => c.enabled).ToList();
+        // Every collider of the scene, gathered again only when objects or components were added;
+        // each query keeps the enabled ones on active objects.
+        static List<Collider> colliders = new List<Collider>();
+        static int collidersVersion = -1;
+        static List<Collider> All()
+        {
+            if (collidersVersion != Engine.version)
+            {
+                colliders = Engine.objects.SelectMany(g => g.components.OfType<Collider>()).ToList();
+                collidersVersion = Engine.version;
+            }
+            return colliders.Where(c => c.Live).ToList();
+        }
 
         public static void IgnoreCollision(Collider a, Collider b, bool ignore = true)
         {
