@@ -21,9 +21,9 @@ public partial class UIHandler : MonoBehaviour {
 
         // `Application.systemLanguage` is Unity's `SystemLanguage` enum, and `ToString()` gives
         // the member name, such as "Spanish". Each branch below compares that name exactly and
-        // case-sensitively. Only these seventeen names match. Any other member, including the
-        // separate Chinese variants the enum defines, reaches no branch, and the labels keep the
-        // text they already have.
+        // case-sensitively, but for Chinese, whose branch also takes the enum's simplified and
+        // traditional variants. Any other member reaches no branch, and the labels keep the text
+        // they already have.
         string lang = Application.systemLanguage.ToString();
 
         // The branches are one `if`/`else if` chain, so at most one language is applied per call.
@@ -185,7 +185,7 @@ public partial class UIHandler : MonoBehaviour {
 
             Reward_title_txt.text = "Recompensas";
             reward_collecting_lettter_text.text = "Recolección de cartas";
-            reward_timeleft_txt.text = "Recolección de cartas";
+            reward_timeleft_txt.text = "Tiempo restante:";
             // The five reward-day labels get the same word in every branch. Any day number must
             // come from another Text object or from code elsewhere, because none is written here.
             reward_Day1_txt.text = "DÍA";
@@ -628,7 +628,7 @@ public partial class UIHandler : MonoBehaviour {
             turtle_select_btn_txt.text = "Выбрать";
 
 
-            exit_title_text.text = "Restaurer";
+            exit_title_text.text = "Выход";
             exit_description_text_1.text = "Вы действительно хотите";
             exit_description_text_2.text = "выйти?";
 
@@ -1284,7 +1284,7 @@ public partial class UIHandler : MonoBehaviour {
             getCoin_title_txt.text = "ΓΙΝΕΤΕ ΝΟΜΙΣΜΑΤΑ";
             Pink_box_heading_Text.text = "ΑΡΧΙΚΗ ΣΥΣΚΕΥΑΣΙΑ";
             Pink_box_heading_Text_2.text =  "ΣΥΜΠΕΡΙΛΑΜΒΑΝΕ";
-            Gems_Text.text =  "100 Helmiä";
+            Gems_Text.text =  "100 Πολύτιμοι λίθοι";
             Coins_Text.text = "100,000 Νομίσματα";
             innerbox1Text.text = "Λεπτά νομίσματα";
             innerbox2Text.text = "Δέσμη νομισμάτων";
@@ -1493,7 +1493,7 @@ public partial class UIHandler : MonoBehaviour {
             innerbox1Text.text = "Kleine Münzen";
             innerbox2Text.text = "Münzenbündel";
             Innerbox3_Text_a.text = "Ganze viel";
-            innerbox3_Text_b.text = "Νομίσματα";
+            innerbox3_Text_b.text = "Münzen";
             innerbox4_Text_a.text = "Viele Münzen";
             innerbox5_Text_a.text = "Mega Tonne von";
             innerbox5_Text_b.text = "Münzen";
@@ -1677,7 +1677,7 @@ public partial class UIHandler : MonoBehaviour {
 
 
         }
-        else if(lang.Equals("Chinese"))
+        else if(lang.StartsWith("Chinese"))
         {
 
             setting_title_txt.text = "设置";
@@ -1789,7 +1789,7 @@ public partial class UIHandler : MonoBehaviour {
             kids_info_btn_text.text = "信息";
 
 
-            kids_mode_panel_heading_text.text = "Modo Niños";
+            kids_mode_panel_heading_text.text = "孩子模式";
             kids_mode_panel_descr_1_text.text = "- 完全删除广告.";
             kids_mode_panel_descr_2_text.text = "- 激活安全功能.";
             kids_mode_panel_descr_3_text.text = "- 解锁用硬币购买";
@@ -1974,7 +1974,7 @@ public partial class UIHandler : MonoBehaviour {
             buy_score_btn_txt.text = "購入";
 
 
-            coin_boost_title.text = "Monedas aumentar";
+            coin_boost_title.text = "コインブースト";
             buy_coin_btn_txt.text = "購入";
             coin_boost_description_1.text = "ダブルコインにアップグレード";
             coin_boost_description_2.text = "より長いです！";
@@ -2239,10 +2239,10 @@ public partial class UIHandler : MonoBehaviour {
 
 
 
-            Cat_select_btn_txt.text = "Válassza ki";
-            dog_select_btn_txt.text = "Válassza ki";
-            owl_select_btn_txt.text = "Válassza ki";
-            turtle_select_btn_txt.text = "Válassza ki";
+            Cat_select_btn_txt.text = "Seleziona";
+            dog_select_btn_txt.text = "Seleziona";
+            owl_select_btn_txt.text = "Seleziona";
+            turtle_select_btn_txt.text = "Seleziona";
 
 
             exit_title_text.text = "Uscita";
@@ -2687,7 +2687,7 @@ public partial class UIHandler : MonoBehaviour {
             setting_title_txt.text = "innstillinger";
             sett_On_btn_txt.text = "PÅ";
             sett_Off_btn_txt.text = "Av";
-            Log_in_txt.text = "ВХОД";
+            Log_in_txt.text = "LOGG INN";
             Email_txt.text = "EMAIL";
             privacy_btn_txt.text = "Personvernregler";
 
@@ -2755,7 +2755,7 @@ public partial class UIHandler : MonoBehaviour {
 
 
 
-            shield_title_text.text = "Щит";
+            shield_title_text.text = "Skjold";
             get_shield_text.text = "Få skjold og bli";
             invulerable_text.text = "usårbar";
             buy_shield_btn_txt.text = "Kjøpe";
@@ -2778,8 +2778,8 @@ public partial class UIHandler : MonoBehaviour {
 
 
             score_boost_title.text = "poengsum øke";
-            score_boost_description_1.text = "Oppgrader dobbelt hopp unngå";
-            score_boost_description_2.text = "Hindringer lenger!";
+            score_boost_description_1.text = "Oppgrader til dobbel poengsum";
+            score_boost_description_2.text = "lenger!";
             buy_score_btn_txt.text = "Kjøpe";
 
 
@@ -2854,8 +2854,7 @@ public partial class UIHandler : MonoBehaviour {
             turtle_select_btn_txt.text = "Plukke ut";
 
 
-            // In this branch `exit_title_text` is not assigned, so the exit title keeps whatever
-            // text it held before this call.
+            exit_title_text.text = "Avslutt";
             exit_description_text_1.text = "Vil du virkelig ha det";
             exit_description_text_2.text = "Å gå ut?";
 
@@ -2973,14 +2972,14 @@ public partial class UIHandler : MonoBehaviour {
 
 
             double_jump_title.text = "Dobbelt hop";
-            double_jump_description_1.text = "Opgrader til dobbelt score";
+            double_jump_description_1.text = "Opgrader dobbelt hop undgå";
             double_jump_description_2.text = "Forhindringer længere!";
             buy_jump_btn_txt.text = "købe";
 
 
             score_boost_title.text = "Score løft";
             score_boost_description_1.text = "Opgrader til dobbelt score";
-            score_boost_description_2.text = "Hindringer lenger!";
+            score_boost_description_2.text = "længere!";
             buy_score_btn_txt.text = "købe";
 
 
@@ -3221,7 +3220,7 @@ public partial class UIHandler : MonoBehaviour {
             // `prize_gems_txt` is assigned twice here as well. Only the second value is kept.
             prize_gems_txt.text="Edelstenen";
             rare_txt.text="Zeldzaam";
-            prize_gems_txt.text="perler";
+            prize_gems_txt.text="Edelstenen";
             prize_coin_text.text="Munt";
             prize_special_txt.text="Speciaal";
             prize_shield_txt.text="Schild";
@@ -3510,8 +3509,8 @@ public partial class UIHandler : MonoBehaviour {
             // Passing false for both keeps numbers such as 100 and 250 in the same digits as the
             // other languages.
             setting_title_txt.text =  ArabicFixer.Fix("إعدادات", false, false);
-            sett_On_btn_txt.text =  ArabicFixer.Fix("إيقاف", false, false);
-            sett_Off_btn_txt.text =  ArabicFixer.Fix("على", false, false);
+            sett_On_btn_txt.text =  ArabicFixer.Fix("على", false, false);
+            sett_Off_btn_txt.text =  ArabicFixer.Fix("إيقاف", false, false);
             Log_in_txt.text =  ArabicFixer.Fix("تسجيل الدخول", false, false);
             Email_txt.text =  ArabicFixer.Fix("البريد الإلكترونيعلى", false, false);
             privacy_btn_txt.text =  ArabicFixer.Fix("سياسة الخصوصيةعلى", false, false);

@@ -404,6 +404,12 @@ public class MenuTests
             string title = scene.UI.setting_title_txt.text;
             Assert.NotEmpty(title);
             Assert.All(title.Where(char.IsLetter), c => Assert.InRange(c, '\uFB50', '\uFEFF'));
+            Assert.Equal(ArabicSupport.ArabicFixer.Fix("على", false, false), scene.UI.sett_On_btn_txt.text);
+
+            System.Environment.SetEnvironmentVariable("SYSTEM_LANGUAGE", "ChineseSimplified");
+            scene = Play.Start();
+            Play.ToMenu();
+            Assert.Equal("设置", scene.UI.setting_title_txt.text);
         }
         finally { System.Environment.SetEnvironmentVariable("SYSTEM_LANGUAGE", null); }
     }
