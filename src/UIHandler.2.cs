@@ -384,12 +384,11 @@ public partial class UIHandler : MonoBehaviour {
 		} 
 		else 
 		{
-			// Example: 2 h 30 min 15 s elapsed gives hours (int)(24 − 2.504) = 21, minutes 59 − 30
-			// = 29 and seconds 60 − 15 = 45, shown as "21:29:45". At 0 elapsed seconds the seconds
-			// field reads 60.
-			int hours = (int)(24 - (dateTimeNow - dateTimeInPast).TotalHours);
-			int minutes = (59 - (dateTimeNow - dateTimeInPast).Minutes);
-			int seconds = (60 - (dateTimeNow - dateTimeInPast).Seconds);
+			// Example: 2 h 30 min 15 s elapsed leaves 21 h 29 min 45 s, shown as "21:29:45".
+			TimeSpan left = TimeSpan.FromHours(24) - tsp;
+			int hours = (int)left.TotalHours;
+			int minutes = left.Minutes;
+			int seconds = left.Seconds;
 
 			TimerTextRewardScreen.text = (hours).ToString("00") + ":" + (minutes).ToString("00") + ":" + (seconds).ToString("00");
 			TimerTextMissionScreen.text = TimerTextRewardScreen.text;

@@ -455,10 +455,7 @@ public partial class UIHandler : MonoBehaviour
                 shop_flag6 = false;
                 shieldFlag = false;
                 petFlag = false;
-                // Unlike the character branch, this leaves exitflag false, so after closing the
-                // pet popup Escape cannot reach the exit screen until some other handler sets
-                // exitflag again.
-                exitflag = false;
+                exitflag = true;
             }
 
         }

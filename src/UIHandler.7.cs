@@ -302,8 +302,6 @@ public partial class UIHandler : MonoBehaviour
 		mission_panel.SetActive(false);
 		Character_Game_Object.SetActive(true);
 
-		// Rubber is started a second time in this routine.
-		StartCoroutine(Rubber());
 		Animator anim = target.GetComponent<Animator>();
 		anim.SetFloat("Speed", -1f);
 		anim.speed = 2;
@@ -1014,6 +1012,7 @@ public partial class UIHandler : MonoBehaviour
 					Gifts[i].SetActive(false);
 				}
 
+				GiftRotateAnimater.SetBool("On", true);
 				GiftRotateAnimater.SetBool("Off", false);
 				giftspanel.SetActive(false);
 				GiftRotateAnimater.SetBool("Off", false);
@@ -1105,8 +1104,8 @@ public partial class UIHandler : MonoBehaviour
 	public void CrossShieldScreen()
 	{
 
-		// Music stays at 0.5 when this screen closes.
-		main_menu_sound.volume = 0.5f;
+		// Closing the screen sets the music back to full volume.
+		main_menu_sound.volume = 1f;
 		tap_to_play_panel.SetActive(true);
 		Shield_Screen.SetActive(false);
 

@@ -410,6 +410,8 @@ public partial class UIHandler : MonoBehaviour
 		// The camera renders into its own texture, so only what this camera sees is captured, not
 		// the whole screen.
 		attachedCamera.targetTexture = rt;
+		// The previous picture is freed before a new one is taken.
+		if (screenShot != null) Destroy(screenShot);
 		screenShot = new Texture2D(resWidth, resHeight, TextureFormat.RGB24, false);
 		attachedCamera.Render();
 		RenderTexture.active = rt;
@@ -448,8 +450,7 @@ public partial class UIHandler : MonoBehaviour
 			AndroidJavaClass uriClass = new AndroidJavaClass("android.net.Uri");
 			AndroidJavaObject uriObject = uriClass.CallStatic<AndroidJavaObject>("parse", "file://" + destination);
 			intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_STREAM"), uriObject);
-			// The MIME type says JPEG even though the file is written as PNG.
-			intentObject.Call<AndroidJavaObject>("setType", "image/jpeg");
+			intentObject.Call<AndroidJavaObject>("setType", "image/png");
 
 			AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 			var currentActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");
