@@ -38,9 +38,9 @@ public class CoinScript : MonoBehaviour
 		{
 
 		
-				// A 0.5 unit ray in each axis direction from the player checks for any coin in
-				// reach; the raycast hit may be a different coin from the one being moved.
-				if(Physics.Raycast(StaticClass.playerObject.transform.position,Vector3.forward,out PlayerHit,0.5f) && PlayerHit.transform.tag=="coin")
+				// A 0.5 unit ray in each axis direction from the player checks whether the coin
+				// being moved is in reach.
+				if(Physics.Raycast(StaticClass.playerObject.transform.position,Vector3.forward,out PlayerHit,0.5f) && PlayerHit.transform==coin.transform)
 				{
 					coinHitPlayer=false;
 					Debug.Log("in coin hit "+coinHitPlayer);
@@ -48,7 +48,7 @@ public class CoinScript : MonoBehaviour
 				    coin.transform.GetComponent<MeshRenderer>().enabled=false;
 				}
 
-				else if(Physics.Raycast(StaticClass.playerObject.transform.position,Vector3.left,out PlayerHit,0.5f) && PlayerHit.transform.tag=="coin")
+				else if(Physics.Raycast(StaticClass.playerObject.transform.position,Vector3.left,out PlayerHit,0.5f) && PlayerHit.transform==coin.transform)
 				{
 					coinHitPlayer=false;
 					Debug.Log("in coin hit "+coinHitPlayer);
@@ -56,7 +56,7 @@ public class CoinScript : MonoBehaviour
 				    coin.transform.GetComponent<MeshRenderer>().enabled=false;
 				}
 
-				else if(Physics.Raycast(StaticClass.playerObject.transform.position,Vector3.right,out PlayerHit,0.5f) && PlayerHit.transform.tag=="coin")
+				else if(Physics.Raycast(StaticClass.playerObject.transform.position,Vector3.right,out PlayerHit,0.5f) && PlayerHit.transform==coin.transform)
 				{
 					coinHitPlayer=false;
 					Debug.Log("in coin hit "+coinHitPlayer);
@@ -64,7 +64,7 @@ public class CoinScript : MonoBehaviour
 				    coin.transform.GetComponent<MeshRenderer>().enabled=false;
 				}
 
-				else if(Physics.Raycast(StaticClass.playerObject.transform.position,Vector3.up,out PlayerHit,0.5f) && PlayerHit.transform.tag=="coin")
+				else if(Physics.Raycast(StaticClass.playerObject.transform.position,Vector3.up,out PlayerHit,0.5f) && PlayerHit.transform==coin.transform)
 				{
 					coinHitPlayer=false;
 					Debug.Log("in coin hit "+coinHitPlayer);
@@ -72,7 +72,7 @@ public class CoinScript : MonoBehaviour
 				    coin.transform.GetComponent<MeshRenderer>().enabled=false;
 				}
 
-				else if(Physics.Raycast(StaticClass.playerObject.transform.position,Vector3.down,out PlayerHit,0.5f) && PlayerHit.transform.tag=="coin")
+				else if(Physics.Raycast(StaticClass.playerObject.transform.position,Vector3.down,out PlayerHit,0.5f) && PlayerHit.transform==coin.transform)
 				{
 					coinHitPlayer=false;
 					Debug.Log("in coin hit "+coinHitPlayer);

@@ -42,7 +42,7 @@ public partial class GameManager : MonoBehaviour
                     ActivateSelectedHurdle(hardHurdleTrack2Speed25, ref StaticClass.currenActiveHurdleTrak2);
                 }
             }
-            else if (StaticClass.CubeCurrentSpeed > 30 && StaticClass.CubeCurrentSpeed <= 35)
+            else if (StaticClass.CubeCurrentSpeed > 30 && StaticClass.CubeCurrentSpeed < 35)
             {
                 if (StaticClass.CubeCurrentSpeed == 31)
                 {
@@ -76,7 +76,7 @@ public partial class GameManager : MonoBehaviour
                     ActivateSelectedHurdle(hardHurdleTrack2Speed35, ref StaticClass.currenActiveHurdleTrak2);
                 }
             }
-            else if (StaticClass.CubeCurrentSpeed > 40 && StaticClass.CubeCurrentSpeed <= 45)
+            else if (StaticClass.CubeCurrentSpeed > 40 && StaticClass.CubeCurrentSpeed < 45)
             {
                 if (StaticClass.CubeCurrentSpeed == 41)
                 {
@@ -166,7 +166,7 @@ public partial class GameManager : MonoBehaviour
                     ActivateSelectedHurdle(hardHurdleTrack1Speed25, ref StaticClass.currenActiveHurdleTrak1);
                 }
             }
-            else if (StaticClass.CubeCurrentSpeed > 30 && StaticClass.CubeCurrentSpeed <= 35)
+            else if (StaticClass.CubeCurrentSpeed > 30 && StaticClass.CubeCurrentSpeed < 35)
             {
                 if (StaticClass.CubeCurrentSpeed == 31)
                 {
@@ -200,7 +200,7 @@ public partial class GameManager : MonoBehaviour
                     ActivateSelectedHurdle(hardHurdleTrack1Speed35, ref StaticClass.currenActiveHurdleTrak1);
                 }
             }
-            else if (StaticClass.CubeCurrentSpeed > 40 && StaticClass.CubeCurrentSpeed <= 45)
+            else if (StaticClass.CubeCurrentSpeed > 40 && StaticClass.CubeCurrentSpeed < 45)
             {
                 if (StaticClass.CubeCurrentSpeed == 41)
                 {

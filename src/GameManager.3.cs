@@ -313,7 +313,7 @@ public partial class GameManager : MonoBehaviour
                 {
                     Debug.Log("in GameOver");
                     PlayerHitHurdle = PlayerHit.transform.gameObject;
-                    GameOver(Vector3.left);
+                    GameOver(Vector3.right);
                     knockoutSound.clip = knockoutClips[4];
                     knockoutSound.Play();
 
@@ -334,7 +334,7 @@ public partial class GameManager : MonoBehaviour
 
                     Debug.Log("in GameOver");
                     PlayerHitHurdle = PlayerHit.transform.gameObject;
-                    GameOver(Vector3.right);
+                    GameOver(Vector3.left);
                     knockoutSound.clip = knockoutClips[4];
                     knockoutSound.Play();
 
@@ -373,8 +373,8 @@ public partial class GameManager : MonoBehaviour
                 rb.maxDepenetrationVelocity = 0;
                 rb.isKinematic = false;
                 rb.useGravity = true;
-                // The push follows the side that was hit, e.g. Vector3.left for a car hit from the
-                // left ray, so the body falls away from the obstacle.
+                // The push points away from the side that was hit, e.g. Vector3.right for a car hit
+                // from the left ray, so the body falls away from the obstacle.
                 rb.AddForce(direction * 1.5f);
             }
             foreach (Collider col in Colliders)

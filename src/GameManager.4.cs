@@ -389,9 +389,7 @@ public partial class GameManager : MonoBehaviour
                             playerRigidBody.velocity = new Vector3(0, vSpeed, 0);
 
                             yield return new WaitForEndOfFrame();
-                            // hasSwiped is set back to false here, unlike every other branch, so
-                            // the same drag can still trigger further moves.
-                            hasSwiped = false;
+                            hasSwiped = true;
                         }
 
 
@@ -690,8 +688,7 @@ public partial class GameManager : MonoBehaviour
 
             bot.transform.Rotate(0f, -rotateSpeedBot * Time.deltaTime, 0f);
 
-            // This check reads the player's angle field, not angleBot.
-            if (angle <= 0)
+            if (angleBot <= 0)
             {
                 rotateFromRigthToCenterBot = false;
                 bot.transform.eulerAngles = new Vector3(0, 0f, 0f);

@@ -177,7 +177,7 @@ public partial class GameManager : MonoBehaviour
                         StaticClass.Bots[position].GetComponentInChildren<Animation>().Play("Rolling");
                         StaticClass.Bots[position].GetComponentInChildren<Animation>().CrossFadeQueued("Run");
                     }
-                    else if (Physics.Raycast(StaticClass.Bots[position].transform.position, Vector3.down, out playerHitBottom, raycastSpeedBot - 3) && playerHitBottom.transform.CompareTag("slider") && StaticClass.BotOnGround[position])
+                    else if (Physics.Raycast(StaticClass.Bots[position].transform.position, Vector3.forward, out playerHitBottom, raycastSpeedBot - 3) && playerHitBottom.transform.CompareTag("slider") && StaticClass.BotOnGround[position])
                     {
                         StaticClass.BotOnGround[position] = false;
                         StaticClass.Bots[position].GetComponentInChildren<Animation>().Play("Jump");

@@ -342,7 +342,7 @@ public partial class GameManager : MonoBehaviour
                             }
                         }
                     }
-                    if (!handled && Physics.Raycast(StaticClass.botsStartBack[position].transform.position, Vector3.down, out playerHitBottom, raycastSpeedBot - 3) && playerHitBottom.transform.CompareTag("slider"))
+                    if (!handled && Physics.Raycast(StaticClass.botsStartBack[position].transform.position, Vector3.forward, out playerHitBottom, raycastSpeedBot - 3) && playerHitBottom.transform.CompareTag("slider"))
                     {
                         if (StaticClass.BotBackOnGround[position])
                         {

@@ -629,12 +629,13 @@ public partial class GameManager : MonoBehaviour {
                 DateTime date1 = DateTime.Now;
                 DateTime date2 = Convert.ToDateTime(PlayerPrefs.GetString("CompletedTaskDate", DateTime.Now.ToString()));
                 // Countdown to 24 hours after the stored completion time. For example, 3h30m10s
-                // elapsed gives hours (int)(24-3.5)=20, minutes 59-30=29, seconds 60-10=50, shown
-                // as "20:29:50". With no stored date the fallback is now, so elapsed is zero and
-                // the text reads "24:59:60".
-                int hours = (int)(24 - ((date1 - date2).TotalHours));
-                int minutes = 59 - ((date1 - date2).Minutes);
-                int seconds1 = 60 - ((date1 - date2).Seconds);
+                // elapsed leaves 20h29m50s, shown as "20:29:50". With no stored date the fallback is
+                // now, so the text reads "24:00:00"; past a day it stays at "00:00:00".
+                TimeSpan left = TimeSpan.FromHours(24) - (date1 - date2);
+                if (left < TimeSpan.Zero) left = TimeSpan.Zero;
+                int hours = (int)left.TotalHours;
+                int minutes = left.Minutes;
+                int seconds1 = left.Seconds;
                 TimerTextPausePanel.text = hours.ToString("00") + ":" + minutes.ToString("00") + ":" + seconds1.ToString("00");
             }
             else if (StaticClass.gameOver)
@@ -780,21 +781,24 @@ public partial class GameManager : MonoBehaviour {
         else if(PlayerPrefs.GetInt("knockoutAchiement",0) >= 50)
         {
             Increment_Rocky_knockouts();
+            PlayerPrefs.SetInt("knockoutAchiement", 0);
         }
         else if (PlayerPrefs.GetInt("murderAchiement", 0) >= 15)
         {
             Increment_CollisionExpert();
+            PlayerPrefs.SetInt("murderAchiement", 0);
         }
         else if (PlayerPrefs.GetInt("reviveAchiement", 0) >= 5)
         {
             Increment_revival();
+            PlayerPrefs.SetInt("reviveAchiement", 0);
         }
     }
 
     public void Increment_Rocky_knockouts()
     {
-        // Each call adds 5 steps to the incremental achievement, and it repeats on every frame in
-        // which its branch is chosen.
+        // Each call adds 5 steps to the incremental achievement; Achievements then starts the
+        // stored count again, so the steps are sent once for each 50 knockouts.
         GooglePlayScript.IncrementAchievement("ACHIEVEMENT_ROCKY_KNOCKOUTS_ID_PLACEHOLDER", 5);
     }
     public void Increment_revival()

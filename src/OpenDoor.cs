@@ -41,6 +41,7 @@ public class OpenDoor : MonoBehaviour
 
             StaticClass.playerObject.GetComponent<Rigidbody>().velocity = new Vector3(velocityX, velocity, 0);
 
+            coroutine = OffJump();
             StartCoroutine(coroutine);
         }
 

@@ -300,6 +300,32 @@ public class RunWorldTests
         Assert.Equal(0.2f, Time.timeScale);
     }
 
+    static void SliderAhead(GameObject rival)
+    {
+        var slider = new GameObject("slider") { tag = "slider" };
+        slider.transform.position = rival.transform.position + new Vector3(0, 0, 2);
+        slider.AddComponent<BoxCollider>().size = new Vector3(2, 1, 0.5f);
+    }
+
+    [Fact]
+    public void RivalsInTheMiddleLaneJumpASlider()
+    {
+        var scene = Play.Start();
+        Play.ToRun();
+        Play.Do("swipe left");
+        Play.Do("wait 6.5");
+        var rival = StaticClass.Bots[0];
+        Assert.Equal(Scene.Lanes[1], rival.transform.position.x, 1);
+        SliderAhead(rival);
+        var chaser = StaticClass.botsStartBack[0];
+        StaticClass.BotsBackStartManager.transform.position += Vector3.forward * (scene.Player.transform.position.z - 10 - chaser.transform.position.z);
+        Play.Do("wait 0.5");
+        Assert.Equal("Jump", rival.GetComponentInChildren<Animation>().Playing);
+        SliderAhead(chaser);
+        Play.Do("wait 0.3");
+        Assert.Equal("Jump", chaser.GetComponentInChildren<Animation>().Playing);
+    }
+
     [Fact]
     public void DailyWordLettersAreCollected()
     {
@@ -366,8 +392,9 @@ public class RunWorldTests
     public void AchievementsGoToTheService()
     {
         Play.Start("Tutorial = 1; knockoutAchiement = 50");
+        PlayGamesPlatform.Instance.Sent.Clear();
         Play.ToRun();
-        Assert.Contains("increment ACHIEVEMENT_ROCKY_KNOCKOUTS_ID_PLACEHOLDER 5", PlayGamesPlatform.Instance.Sent);
+        Assert.Single(PlayGamesPlatform.Instance.Sent, s => s == "increment ACHIEVEMENT_ROCKY_KNOCKOUTS_ID_PLACEHOLDER 5");
     }
 
     [Fact]
