@@ -134,7 +134,7 @@ public partial class GameManager : MonoBehaviour
         // The pause flags are cleared and the speed restored only after "Go", so the player stays
         // frozen for the whole countdown.
         StaticClass.GamePause = false;
-        StaticClass.GamerResume = true;
+        StaticClass.GameResume = true;
         // Time resumes at the game's stored speed factor rather than at 1.
         Time.timeScale = StaticClass.timeScaleVariable;
     }
@@ -160,7 +160,7 @@ public partial class GameManager : MonoBehaviour
     IEnumerator ActivatLevelAgain()
     {
         DeActivatePlayerRagDoll();
-        StaticClass.selectedCharacetr.SetActive(false);
+        StaticClass.selectedCharacter.SetActive(false);
 
 
         // On a normal hit, the hurdle group is found two parents above the hit hurdle. That object
@@ -198,11 +198,11 @@ public partial class GameManager : MonoBehaviour
 
         yield return new WaitForSeconds(0.25f);
         ParticleActivateOnRevive.SetActive(false);
-        StaticClass.selectedCharacetr.SetActive(true);
+        StaticClass.selectedCharacter.SetActive(true);
         // Physics is switched back on and the character is re-parented only after it has been
         // shown again.
         StaticClass.playerObject.GetComponent<Rigidbody>().isKinematic = false;
-        StaticClass.selectedCharacetr.transform.parent = StaticClass.playerObject.transform;
+        StaticClass.selectedCharacter.transform.parent = StaticClass.playerObject.transform;
 
         RunningPanel.SetActive(true);
         // The game-over flag is cleared last, once the player is fully restored.
@@ -230,7 +230,7 @@ public partial class GameManager : MonoBehaviour
     public void PauseGame()
     {
         StaticClass.GamePause = true;
-        StaticClass.GamerResume = false;
+        StaticClass.GameResume = false;
         holdSlider.SetActive(false);
         CanvasBooster.SetActive(false);
         // With a time scale of 0, scaled WaitForSeconds coroutines stop advancing until the
@@ -255,8 +255,8 @@ public partial class GameManager : MonoBehaviour
         RevivePanel.SetActive(false);
 
 
-        StaticClass.activeHurdle1 = StaticClass.currenActiveHurdleTrak1;
-        StaticClass.activeHurdle2 = StaticClass.currenActiveHurdleTrak2;
+        StaticClass.activeHurdle1 = StaticClass.currentActiveHurdleTrack1;
+        StaticClass.activeHurdle2 = StaticClass.currentActiveHurdleTrack2;
         int player_score = PlayerPrefs.GetInt("player_score", 0);
         // Coins from this run are added to the saved running total rather than replacing it.
         PlayerPrefs.SetInt("player_score", StaticClass.coinsCollected + player_score);

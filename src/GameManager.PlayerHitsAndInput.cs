@@ -359,12 +359,12 @@ public partial class GameManager : MonoBehaviour
             CanvasBooster.SetActive(false);
             // Unparenting the character lets the ragdoll fall free of the runner object, whose
             // Rigidbody is frozen on the next line.
-            StaticClass.selectedCharacetr.transform.parent = null;
+            StaticClass.selectedCharacter.transform.parent = null;
             StaticClass.playerObject.GetComponent<Rigidbody>().isKinematic = true;
 
             PlayerAnimation.enabled = false;
-            Rigidbody[] Ragdoll = StaticClass.selectedCharacetr.GetComponentsInChildren<Rigidbody>();
-            Collider[] Colliders = StaticClass.selectedCharacetr.GetComponentsInChildren<Collider>();
+            Rigidbody[] Ragdoll = StaticClass.selectedCharacter.GetComponentsInChildren<Rigidbody>();
+            Collider[] Colliders = StaticClass.selectedCharacter.GetComponentsInChildren<Collider>();
 
             foreach (Rigidbody rb in Ragdoll)
             {
@@ -680,8 +680,8 @@ public partial class GameManager : MonoBehaviour
 
     void DeActivatePlayerRagDoll()
     {
-        Rigidbody[] Ragdoll = StaticClass.selectedCharacetr.GetComponentsInChildren<Rigidbody>();
-        Collider[] Colliders = StaticClass.selectedCharacetr.GetComponentsInChildren<Collider>();
+        Rigidbody[] Ragdoll = StaticClass.selectedCharacter.GetComponentsInChildren<Rigidbody>();
+        Collider[] Colliders = StaticClass.selectedCharacter.GetComponentsInChildren<Collider>();
 
         foreach (Rigidbody rb in Ragdoll)
         {
@@ -692,7 +692,7 @@ public partial class GameManager : MonoBehaviour
             col.enabled = false;
         }
 
-        PlayerAnimation = StaticClass.selectedCharacetr.GetComponent<Animation>();
+        PlayerAnimation = StaticClass.selectedCharacter.GetComponent<Animation>();
         PlayerAnimation.enabled = true;
     }
     #endregion
@@ -842,7 +842,7 @@ public partial class GameManager : MonoBehaviour
     {
 
         // Keys do nothing while the game is not resumed.
-        if (StaticClass.GamerResume)
+        if (StaticClass.GameResume)
         {
             #region KeyBoard Controller
 

@@ -210,11 +210,11 @@ public partial class GameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// In-game swipe handler; it reads touches only while StaticClass.GamerResume is set.
+    /// In-game swipe handler; it reads touches only while StaticClass.GameResume is set.
     /// </summary>
     IEnumerator SwipeHandler()
     {
-        if (StaticClass.GamerResume)
+        if (StaticClass.GameResume)
         {
             foreach (Touch t in Input.touches)
             {
@@ -454,37 +454,37 @@ public partial class GameManager : MonoBehaviour
     {
         if (leftRotateEvent)
         {
-            StaticClass.selectedCharacetr.transform.Rotate(0f, -rotateSpeed * Time.deltaTime, 0f);
+            StaticClass.selectedCharacter.transform.Rotate(0f, -rotateSpeed * Time.deltaTime, 0f);
         }
         if (rightRotateEvent)
         {
-            StaticClass.selectedCharacetr.transform.Rotate(0f, rotateSpeed * Time.deltaTime, 0f);
+            StaticClass.selectedCharacter.transform.Rotate(0f, rotateSpeed * Time.deltaTime, 0f);
         }
     }
 
     // rotate object from left rotation position to center
     void RotateObjectFromLeftToCenter()
     {
-        StaticClass.selectedCharacetr.transform.Rotate(0f, rotateSpeed * Time.deltaTime, 0f);
+        StaticClass.selectedCharacter.transform.Rotate(0f, rotateSpeed * Time.deltaTime, 0f);
         // angle is worked out before this call in CalculateAngleOfRotation, so the check uses the
         // angle from before this frame's turn; the snap to 0 then fixes any overshoot.
         if (angle >= 0)
         {
             rotateFromLeftToCenter = false;
             // The reset sets world euler angles, so any world yaw of the parent is not kept.
-            StaticClass.selectedCharacetr.transform.eulerAngles = new Vector3(0, 0, 0);
+            StaticClass.selectedCharacter.transform.eulerAngles = new Vector3(0, 0, 0);
         }
     }
 
     // rotate object from right rotation position to center
     void RotateObjectFromRightToCenter()
     {
-        StaticClass.selectedCharacetr.transform.Rotate(0f, -rotateSpeed * Time.deltaTime, 0f);
+        StaticClass.selectedCharacter.transform.Rotate(0f, -rotateSpeed * Time.deltaTime, 0f);
 
         if (angle <= 0)
         {
             rotateFromRigthToCenter = false;
-            StaticClass.selectedCharacetr.transform.eulerAngles = new Vector3(0, 0, 0);
+            StaticClass.selectedCharacter.transform.eulerAngles = new Vector3(0, 0, 0);
         }
     }
 
@@ -492,7 +492,7 @@ public partial class GameManager : MonoBehaviour
     void CalculateAngleOfRotation()
     {
         // calculate angle if left or rigth rotation
-        angle = StaticClass.selectedCharacetr.transform.localEulerAngles.y;
+        angle = StaticClass.selectedCharacter.transform.localEulerAngles.y;
         // Maps 0..360 to -180..180, so a lean of 340 degrees reads as -20.
         angle = (angle > 180) ? angle - 360 : angle;
 
@@ -568,35 +568,35 @@ public partial class GameManager : MonoBehaviour
     {
         if (leftRotateEventBot)
         {
-            StaticClass.selectedCharacetr.transform.Rotate(0f, -rotateSpeedBot * Time.deltaTime, 0f);
+            StaticClass.selectedCharacter.transform.Rotate(0f, -rotateSpeedBot * Time.deltaTime, 0f);
         }
         if (rightRotateEventBot)
         {
-            StaticClass.selectedCharacetr.transform.Rotate(0f, rotateSpeedBot * Time.deltaTime, 0f);
+            StaticClass.selectedCharacter.transform.Rotate(0f, rotateSpeedBot * Time.deltaTime, 0f);
         }
     }
 
     // rotate object from left rotation position to center
     public void RotateObjectFromLeftToCenterBot(ref float rotateSpeedBot, ref float angleBot, ref bool rotateFromLeftToCenterBot)
     {
-        StaticClass.selectedCharacetr.transform.Rotate(0f, rotateSpeedBot * Time.deltaTime, 0f);
+        StaticClass.selectedCharacter.transform.Rotate(0f, rotateSpeedBot * Time.deltaTime, 0f);
 
         if (angleBot >= 0)
         {
             rotateFromLeftToCenterBot = false;
-            StaticClass.selectedCharacetr.transform.eulerAngles = new Vector3(0, 0, 0);
+            StaticClass.selectedCharacter.transform.eulerAngles = new Vector3(0, 0, 0);
         }
     }
 
     // rotate object from right rotation position to center
     public void RotateObjectFromRightToCenterBot(ref float rotateSpeedBot, ref float angleBot, ref bool rotateFromRigthToCenterBot)
     {
-        StaticClass.selectedCharacetr.transform.Rotate(0f, -rotateSpeedBot * Time.deltaTime, 0f);
+        StaticClass.selectedCharacter.transform.Rotate(0f, -rotateSpeedBot * Time.deltaTime, 0f);
 
         if (angleBot <= 0)
         {
             rotateFromRigthToCenterBot = false;
-            StaticClass.selectedCharacetr.transform.eulerAngles = new Vector3(0, 0, 0);
+            StaticClass.selectedCharacter.transform.eulerAngles = new Vector3(0, 0, 0);
         }
     }
 

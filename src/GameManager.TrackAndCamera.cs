@@ -29,85 +29,85 @@ public partial class GameManager : MonoBehaviour
             {
                 if (StaticClass.CubeCurrentSpeed == 25)
                 {
-                    ActivateSelectedHurdle(easyHurdleTrack2Speed25, ref StaticClass.currenActiveHurdleTrak2);
+                    ActivateSelectedHurdle(easyHurdleTrack2Speed25, ref StaticClass.currentActiveHurdleTrack2);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 27)
                 {
-                    ActivateSelectedHurdle(mediumHurdleTrack2Speed25, ref StaticClass.currenActiveHurdleTrak2);
+                    ActivateSelectedHurdle(mediumHurdleTrack2Speed25, ref StaticClass.currentActiveHurdleTrack2);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 29)
                 {
-                    ActivateSelectedHurdle(hardHurdleTrack2Speed25, ref StaticClass.currenActiveHurdleTrak2);
+                    ActivateSelectedHurdle(hardHurdleTrack2Speed25, ref StaticClass.currentActiveHurdleTrack2);
                 }
             }
             else if (StaticClass.CubeCurrentSpeed > 30 && StaticClass.CubeCurrentSpeed < 35)
             {
                 if (StaticClass.CubeCurrentSpeed == 31)
                 {
-                    ActivateSelectedHurdle(easyHurdleTrack2Speed30, ref StaticClass.currenActiveHurdleTrak2);
+                    ActivateSelectedHurdle(easyHurdleTrack2Speed30, ref StaticClass.currentActiveHurdleTrack2);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 33)
                 {
-                    ActivateSelectedHurdle(mediumHurdleTrack2Speed30, ref StaticClass.currenActiveHurdleTrak2);
+                    ActivateSelectedHurdle(mediumHurdleTrack2Speed30, ref StaticClass.currentActiveHurdleTrack2);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 35)
                 {
-                    ActivateSelectedHurdle(hardHurdleTrack2Speed30, ref StaticClass.currenActiveHurdleTrak2);
+                    ActivateSelectedHurdle(hardHurdleTrack2Speed30, ref StaticClass.currentActiveHurdleTrack2);
                 }
             }
             else if (StaticClass.CubeCurrentSpeed >= 35 && StaticClass.CubeCurrentSpeed < 40)
             {
                 if (StaticClass.CubeCurrentSpeed == 35)
                 {
-                    ActivateSelectedHurdle(easyHurdleTrack2Speed35, ref StaticClass.currenActiveHurdleTrak2);
+                    ActivateSelectedHurdle(easyHurdleTrack2Speed35, ref StaticClass.currentActiveHurdleTrack2);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 37)
                 {
-                    ActivateSelectedHurdle(mediumHurdleTrack2Speed35, ref StaticClass.currenActiveHurdleTrak2);
+                    ActivateSelectedHurdle(mediumHurdleTrack2Speed35, ref StaticClass.currentActiveHurdleTrack2);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 39)
                 {
-                    ActivateSelectedHurdle(hardHurdleTrack2Speed35, ref StaticClass.currenActiveHurdleTrak2);
+                    ActivateSelectedHurdle(hardHurdleTrack2Speed35, ref StaticClass.currentActiveHurdleTrack2);
                 }
             }
             else if (StaticClass.CubeCurrentSpeed > 40 && StaticClass.CubeCurrentSpeed < 45)
             {
                 if (StaticClass.CubeCurrentSpeed == 41)
                 {
-                    ActivateSelectedHurdle(easyHurdleTrack2Speed40, ref StaticClass.currenActiveHurdleTrak2);
+                    ActivateSelectedHurdle(easyHurdleTrack2Speed40, ref StaticClass.currentActiveHurdleTrack2);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 43)
                 {
-                    ActivateSelectedHurdle(mediumHurdleTrack2Speed40, ref StaticClass.currenActiveHurdleTrak2);
+                    ActivateSelectedHurdle(mediumHurdleTrack2Speed40, ref StaticClass.currentActiveHurdleTrack2);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 45)
                 {
-                    ActivateSelectedHurdle(hardHurdleTrack2Speed40, ref StaticClass.currenActiveHurdleTrak2);
+                    ActivateSelectedHurdle(hardHurdleTrack2Speed40, ref StaticClass.currentActiveHurdleTrack2);
                 }
             }
             else if (StaticClass.CubeCurrentSpeed >= 45 && StaticClass.CubeCurrentSpeed < 50)
             {
                 if (StaticClass.CubeCurrentSpeed == 45)
                 {
-                    ActivateSelectedHurdle(easyHurdleTrack2Speed45, ref StaticClass.currenActiveHurdleTrak2);
+                    ActivateSelectedHurdle(easyHurdleTrack2Speed45, ref StaticClass.currentActiveHurdleTrack2);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 47)
                 {
-                    ActivateSelectedHurdle(mediumHurdleTrack2Speed45, ref StaticClass.currenActiveHurdleTrak2);
+                    ActivateSelectedHurdle(mediumHurdleTrack2Speed45, ref StaticClass.currentActiveHurdleTrack2);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 49)
                 {
-                    ActivateSelectedHurdle(hardHurdleTrack2Speed45, ref StaticClass.currenActiveHurdleTrak2);
+                    ActivateSelectedHurdle(hardHurdleTrack2Speed45, ref StaticClass.currentActiveHurdleTrack2);
                 }
             }
             else if (StaticClass.CubeCurrentSpeed > 49)
@@ -123,19 +123,19 @@ public partial class GameManager : MonoBehaviour
                 if (easyTrack1 == false)
                 {
                     easyTrack1 = true;
-                    ActivateSelectedHurdle(easyHurdleTrack2Speed50, ref StaticClass.currenActiveHurdleTrak2);
+                    ActivateSelectedHurdle(easyHurdleTrack2Speed50, ref StaticClass.currentActiveHurdleTrack2);
                 }
                 else if (mediumTrack1 == false)
                 {
                     mediumTrack1 = true;
-                    ActivateSelectedHurdle(mediumHurdleTrack2Speed50, ref StaticClass.currenActiveHurdleTrak2);
+                    ActivateSelectedHurdle(mediumHurdleTrack2Speed50, ref StaticClass.currentActiveHurdleTrack2);
                 }
                 else if (hardTrack1 == false)
                 {
                     hardTrack1 = false;
                     mediumTrack1 = false;
                     easyTrack1 = false;
-                    ActivateSelectedHurdle(hardHurdleTrack2Speed50, ref StaticClass.currenActiveHurdleTrak2);
+                    ActivateSelectedHurdle(hardHurdleTrack2Speed50, ref StaticClass.currentActiveHurdleTrack2);
                 }
             }
         }
@@ -153,85 +153,85 @@ public partial class GameManager : MonoBehaviour
             {
                 if (StaticClass.CubeCurrentSpeed == 25)
                 {
-                    ActivateSelectedHurdle(easyHurdleTrack1Speed25, ref StaticClass.currenActiveHurdleTrak1);
+                    ActivateSelectedHurdle(easyHurdleTrack1Speed25, ref StaticClass.currentActiveHurdleTrack1);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 27)
                 {
-                    ActivateSelectedHurdle(mediumHurdleTrack1Speed25, ref StaticClass.currenActiveHurdleTrak1);
+                    ActivateSelectedHurdle(mediumHurdleTrack1Speed25, ref StaticClass.currentActiveHurdleTrack1);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 29)
                 {
-                    ActivateSelectedHurdle(hardHurdleTrack1Speed25, ref StaticClass.currenActiveHurdleTrak1);
+                    ActivateSelectedHurdle(hardHurdleTrack1Speed25, ref StaticClass.currentActiveHurdleTrack1);
                 }
             }
             else if (StaticClass.CubeCurrentSpeed > 30 && StaticClass.CubeCurrentSpeed < 35)
             {
                 if (StaticClass.CubeCurrentSpeed == 31)
                 {
-                    ActivateSelectedHurdle(easyHurdleTrack1Speed30, ref StaticClass.currenActiveHurdleTrak1);
+                    ActivateSelectedHurdle(easyHurdleTrack1Speed30, ref StaticClass.currentActiveHurdleTrack1);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 33)
                 {
-                    ActivateSelectedHurdle(mediumHurdleTrack1Speed30, ref StaticClass.currenActiveHurdleTrak1);
+                    ActivateSelectedHurdle(mediumHurdleTrack1Speed30, ref StaticClass.currentActiveHurdleTrack1);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 35)
                 {
-                    ActivateSelectedHurdle(hardHurdleTrack1Speed30, ref StaticClass.currenActiveHurdleTrak1);
+                    ActivateSelectedHurdle(hardHurdleTrack1Speed30, ref StaticClass.currentActiveHurdleTrack1);
                 }
             }
             else if (StaticClass.CubeCurrentSpeed >= 35 && StaticClass.CubeCurrentSpeed < 40)
             {
                 if (StaticClass.CubeCurrentSpeed == 35)
                 {
-                    ActivateSelectedHurdle(easyHurdleTrack1Speed35, ref StaticClass.currenActiveHurdleTrak1);
+                    ActivateSelectedHurdle(easyHurdleTrack1Speed35, ref StaticClass.currentActiveHurdleTrack1);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 37)
                 {
-                    ActivateSelectedHurdle(mediumHurdleTrack1Speed35, ref StaticClass.currenActiveHurdleTrak1);
+                    ActivateSelectedHurdle(mediumHurdleTrack1Speed35, ref StaticClass.currentActiveHurdleTrack1);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 39)
                 {
-                    ActivateSelectedHurdle(hardHurdleTrack1Speed35, ref StaticClass.currenActiveHurdleTrak1);
+                    ActivateSelectedHurdle(hardHurdleTrack1Speed35, ref StaticClass.currentActiveHurdleTrack1);
                 }
             }
             else if (StaticClass.CubeCurrentSpeed > 40 && StaticClass.CubeCurrentSpeed < 45)
             {
                 if (StaticClass.CubeCurrentSpeed == 41)
                 {
-                    ActivateSelectedHurdle(easyHurdleTrack1Speed40, ref StaticClass.currenActiveHurdleTrak1);
+                    ActivateSelectedHurdle(easyHurdleTrack1Speed40, ref StaticClass.currentActiveHurdleTrack1);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 43)
                 {
-                    ActivateSelectedHurdle(mediumHurdleTrack1Speed40, ref StaticClass.currenActiveHurdleTrak1);
+                    ActivateSelectedHurdle(mediumHurdleTrack1Speed40, ref StaticClass.currentActiveHurdleTrack1);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 45)
                 {
-                    ActivateSelectedHurdle(hardHurdleTrack1Speed40, ref StaticClass.currenActiveHurdleTrak1);
+                    ActivateSelectedHurdle(hardHurdleTrack1Speed40, ref StaticClass.currentActiveHurdleTrack1);
                 }
             }
             else if (StaticClass.CubeCurrentSpeed >= 45 && StaticClass.CubeCurrentSpeed < 50)
             {
                 if (StaticClass.CubeCurrentSpeed == 45)
                 {
-                    ActivateSelectedHurdle(easyHurdleTrack1Speed45, ref StaticClass.currenActiveHurdleTrak1);
+                    ActivateSelectedHurdle(easyHurdleTrack1Speed45, ref StaticClass.currentActiveHurdleTrack1);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 47)
                 {
-                    ActivateSelectedHurdle(mediumHurdleTrack1Speed45, ref StaticClass.currenActiveHurdleTrak1);
+                    ActivateSelectedHurdle(mediumHurdleTrack1Speed45, ref StaticClass.currentActiveHurdleTrack1);
                 }
 
                 if (StaticClass.CubeCurrentSpeed == 49)
                 {
-                    ActivateSelectedHurdle(hardHurdleTrack1Speed45, ref StaticClass.currenActiveHurdleTrak1);
+                    ActivateSelectedHurdle(hardHurdleTrack1Speed45, ref StaticClass.currentActiveHurdleTrack1);
                 }
             }
             else if (StaticClass.CubeCurrentSpeed > 49)
@@ -242,19 +242,19 @@ public partial class GameManager : MonoBehaviour
                 if (easyTrack1 == false)
                 {
                     easyTrack1 = true;
-                    ActivateSelectedHurdle(easyHurdleTrack1Speed50, ref StaticClass.currenActiveHurdleTrak1);
+                    ActivateSelectedHurdle(easyHurdleTrack1Speed50, ref StaticClass.currentActiveHurdleTrack1);
                 }
                 else if (mediumTrack1 == false)
                 {
                     mediumTrack1 = true;
-                    ActivateSelectedHurdle(mediumHurdleTrack1Speed50, ref StaticClass.currenActiveHurdleTrak1);
+                    ActivateSelectedHurdle(mediumHurdleTrack1Speed50, ref StaticClass.currentActiveHurdleTrack1);
                 }
                 else if (hardTrack1 == false)
                 {
                     hardTrack1 = false;
                     mediumTrack1 = false;
                     easyTrack1 = false;
-                    ActivateSelectedHurdle(hardHurdleTrack1Speed50, ref StaticClass.currenActiveHurdleTrak1);
+                    ActivateSelectedHurdle(hardHurdleTrack1Speed50, ref StaticClass.currentActiveHurdleTrack1);
                 }
             }
         }
@@ -581,7 +581,7 @@ public partial class GameManager : MonoBehaviour
         tutorial = false;
         // This assignment must come before the SetActive call below and before the first track
         // swap. ActivateSelectedHurdle uses this slot to decide what to hide.
-        StaticClass.currenActiveHurdleTrak1 = TutorialHurdle;
+        StaticClass.currentActiveHurdleTrack1 = TutorialHurdle;
 
         TutorialHurdle.SetActive(false);
 

@@ -390,10 +390,10 @@ public partial class GameManager : MonoBehaviour {
         InitializeStaticVariable();
         initializeText();
         StaticClass.playerObject = GameObject.FindGameObjectWithTag("Player");
-        StaticClass.RagdollStartingPosition = StaticClass.selectedCharacetr.transform.position;
+        StaticClass.RagdollStartingPosition = StaticClass.selectedCharacter.transform.position;
         // Layer 2 is Unity's built-in Ignore Raycast layer, so the player's own rays pass through
         // the character's colliders.
-        SetLayerRecursively(StaticClass.selectedCharacetr, 2);
+        SetLayerRecursively(StaticClass.selectedCharacter, 2);
         playerRigidBody = StaticClass.playerObject.GetComponent<Rigidbody>();
         playerPosition = StaticClass.playerObject.transform.position;
         DeActivatePlayerRagDoll();
@@ -437,7 +437,7 @@ public partial class GameManager : MonoBehaviour {
 
 
         // The shared particle system is parented to the chosen character so it follows the runner.
-        StaticClass.particle.transform.parent = StaticClass.selectedCharacetr.transform;
+        StaticClass.particle.transform.parent = StaticClass.selectedCharacter.transform;
 
         // A "Tutorial" value of 0, including the default when the key is absent, means the
         // tutorial has not been finished.
@@ -513,7 +513,7 @@ public partial class GameManager : MonoBehaviour {
         ShieldParticle.SetActive(false);
         // Parents the shield effect to the runner for the same reason, and it stays hidden until a
         // shield is used.
-        ShieldParticle.transform.parent = StaticClass.selectedCharacetr.transform;
+        ShieldParticle.transform.parent = StaticClass.selectedCharacter.transform;
 
         ShieldButton.gameObject.SetActive(true);
 
@@ -523,7 +523,7 @@ public partial class GameManager : MonoBehaviour {
         OverTakePlayerText.gameObject.GetComponent<Animator>().enabled = false;
         OverTakePlayerText.gameObject.transform.GetChild(0).GetComponent<Text>().text = string.Empty;
 
-        StaticClass.selectedCharacetr.GetComponent<Animation>()["Run"].speed = 1.2f;
+        StaticClass.selectedCharacter.GetComponent<Animation>()["Run"].speed = 1.2f;
         MainCamera.GetComponent<Camera>().nearClipPlane = 1f;
         IncreaseSpeedCollider.SetActive(true);
         PlayerComingOnGround = false;
@@ -837,7 +837,7 @@ public partial class GameManager : MonoBehaviour {
         StaticClass.MultiplierCollected = false;
         StaticClass.GiftBoxCollected = 0;
         StaticClass.GamePause = false;
-        StaticClass.GamerResume = true;
+        StaticClass.GameResume = true;
         StaticClass.PlayerOnGround = false;
         StaticClass.coinsCollected = 0;
         StaticClass.coinBoosterCoinCount = 0;

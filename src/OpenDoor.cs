@@ -27,8 +27,8 @@ public class OpenDoor : MonoBehaviour
         if (!StaticClass.cameraJumpTrigger)
         {
             // Character Jump Animation 
-            StaticClass.selectedCharacetr.GetComponent<Animation>().Play("Jump");
-            StaticClass.selectedCharacetr.GetComponent<Animation>()["Jump"].speed = 1f;
+            StaticClass.selectedCharacter.GetComponent<Animation>().Play("Jump");
+            StaticClass.selectedCharacter.GetComponent<Animation>()["Jump"].speed = 1f;
 
             // Applying the Jump Force
             float maxHeight = 3;
@@ -63,10 +63,10 @@ public class OpenDoor : MonoBehaviour
     IEnumerator OffJump()
     {
         yield return new WaitForSeconds(0.8f);
-        StaticClass.selectedCharacetr.GetComponent<Animation>().Play("Fall");
+        StaticClass.selectedCharacter.GetComponent<Animation>().Play("Fall");
         yield return new WaitForSeconds(0.8f);
-        StaticClass.selectedCharacetr.GetComponent<Animation>().Play("Rolling");
-        StaticClass.selectedCharacetr.GetComponent<Animation>().PlayQueued("Run");
+        StaticClass.selectedCharacter.GetComponent<Animation>().Play("Rolling");
+        StaticClass.selectedCharacter.GetComponent<Animation>().PlayQueued("Run");
 
         StaticClass.cameraEventTrigger = true; 
         

@@ -43,10 +43,10 @@ public static class StaticClass
     public static bool[] BotOnGround;
 
     public static bool GamePause = false;
-    public static bool GamerResume = false;
+    public static bool GameResume = false;
 
     public static GameObject playerObject;
-    public static GameObject selectedCharacetr;
+    public static GameObject selectedCharacter;
 
     public static int coinsCollected = 0;
     public static int distanceCovered = 0;
@@ -118,10 +118,10 @@ public static class StaticClass
     public static bool BotOvertakePlayer;
     public static float CubeSpeed;
 
-    public static Vector3 PositionOfGameOVerCharacter;
+    public static Vector3 PositionOfGameOverCharacter;
 
-    public static GameObject currenActiveHurdleTrak1;
-    public static GameObject currenActiveHurdleTrak2;
+    public static GameObject currentActiveHurdleTrack1;
+    public static GameObject currentActiveHurdleTrack2;
     public static GameObject ActiveTrack;
 
     public static bool highScore;

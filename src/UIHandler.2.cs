@@ -119,7 +119,7 @@ public partial class UIHandler : MonoBehaviour {
 			else
 			{
 				GameOverPanel.SetActive(true);  
-				GameOverCharacter[number].transform.position=StaticClass.PositionOfGameOVerCharacter;
+				GameOverCharacter[number].transform.position=StaticClass.PositionOfGameOverCharacter;
 				GameOverCharacter[number].transform.localEulerAngles=GameOverCapsuleRotation.transform.localEulerAngles;
 			
 
@@ -219,7 +219,7 @@ public partial class UIHandler : MonoBehaviour {
 		RunCharacter = false;
 		// The shadow is parented to the selected character so it follows that character's
 		// transform.
-		Playershadow.transform.parent = StaticClass.selectedCharacetr.transform;
+		Playershadow.transform.parent = StaticClass.selectedCharacter.transform;
 		StartsBots.transform.position = BotStartPosition;
 		StartsBots.SetActive(true);
 
@@ -291,16 +291,16 @@ public partial class UIHandler : MonoBehaviour {
 						}
 						else if (StaticClass.playerObject.transform.position.x > 287f) {
 							animator2.SetFloat ("Speed", 0.3f);
-							StaticClass.selectedCharacetr.GetComponent<Animation> ().CrossFade ("Walk");
+							StaticClass.selectedCharacter.GetComponent<Animation> ().CrossFade ("Walk");
 							PlayerMoveStart = 1f;
 						} else {
 							animator2.SetFloat ("Speed", 0.5f);
-							StaticClass.selectedCharacetr.GetComponent<Animation> ().PlayQueued ("Run");
+							StaticClass.selectedCharacter.GetComponent<Animation> ().PlayQueued ("Run");
 
 						}
 					} else {
 						PlayerMoveStart = 2f;
-						StaticClass.selectedCharacetr.GetComponent<Animation> ().CrossFade ("Idle");
+						StaticClass.selectedCharacter.GetComponent<Animation> ().CrossFade ("Idle");
 						SetPlayerPositionStart = false;
 						tap_to_play_panel.SetActive (true);
 						MainMenuObject.transform.gameObject.SetActive (true);
@@ -408,7 +408,7 @@ public partial class UIHandler : MonoBehaviour {
 			// are.
 			StaticClass.playerObject.transform.position = new Vector3 (StaticClass.playerObject.transform.position.x, StaticClass.playerObject.transform.position.y,RotationCube.transform.position.z - 0.19992f);
 			RotationCube.transform.Translate (Vector3.forward * Time.fixedDeltaTime * CubeSpeed);
-			StaticClass.selectedCharacetr.GetComponent<Animation> ().CrossFade ("Run");
+			StaticClass.selectedCharacter.GetComponent<Animation> ().CrossFade ("Run");
 			// The bots move at their own speed, cube, rather than CubeSpeed.
 			StartsBots.transform.Translate (Vector3.forward * Time.fixedDeltaTime * cube);
 		}

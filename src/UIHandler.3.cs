@@ -575,7 +575,7 @@ public partial class UIHandler : MonoBehaviour
 
         // The selected character comes from the "number" key written by the select methods; if it
         // holds a value outside the array, every character stays inactive and
-        // StaticClass.selectedCharacetr keeps its previous value.
+        // StaticClass.selectedCharacter keeps its previous value.
         number = PlayerPrefs.GetInt("number", number);
         for (int i = 0; i < characters.Length; i++)
         {
@@ -585,7 +585,7 @@ public partial class UIHandler : MonoBehaviour
 
             if (number == i)
             {
-                StaticClass.selectedCharacetr = characters[i];
+                StaticClass.selectedCharacter = characters[i];
                 characters[i].SetActive(true);
                 
             }
@@ -675,7 +675,7 @@ public partial class UIHandler : MonoBehaviour
 
         // GameOverCharacter is indexed by the selected character number, so that array must have a
         // slot for each selectable character in the same order as characters.
-        GameOverCharacter[number].transform.position = StaticClass.PositionOfGameOVerCharacter;
+        GameOverCharacter[number].transform.position = StaticClass.PositionOfGameOverCharacter;
         GameOverCharacter[number].transform.localEulerAngles = GameOverCapsuleRotation.transform.localEulerAngles;
 
         // With any gift box collected the gift flow opens and the game-over panel is hidden again
@@ -1019,7 +1019,7 @@ public partial class UIHandler : MonoBehaviour
         characters[2].SetActive(false);
         characters[3].SetActive(false);
 
-        StaticClass.selectedCharacetr = characters[0];
+        StaticClass.selectedCharacter = characters[0];
 
         Ticks[0].SetActive(true);
         Ticks[1].SetActive(false);
@@ -1048,7 +1048,7 @@ public partial class UIHandler : MonoBehaviour
         characters[2].SetActive(false);
         characters[3].SetActive(false);
 
-        StaticClass.selectedCharacetr = characters[1];
+        StaticClass.selectedCharacter = characters[1];
 
         Ticks[0].SetActive(false);
         Ticks[1].SetActive(true);
@@ -1080,7 +1080,7 @@ public partial class UIHandler : MonoBehaviour
         characters[3].SetActive(false);
 
 
-        StaticClass.selectedCharacetr = characters[2];
+        StaticClass.selectedCharacter = characters[2];
 
         Ticks[0].SetActive(false);
         Ticks[1].SetActive(false);
@@ -1111,7 +1111,7 @@ public partial class UIHandler : MonoBehaviour
         characters[2].SetActive(false);
         characters[3].SetActive(true);
 
-        StaticClass.selectedCharacetr = characters[3];
+        StaticClass.selectedCharacter = characters[3];
 
         Ticks[0].SetActive(false);
         Ticks[1].SetActive(false);

@@ -207,7 +207,7 @@ public partial class UIHandler : MonoBehaviour
             if (i == ActivateSelectedPlayer)
             {
                 characters[i].SetActive(true);
-                StaticClass.selectedCharacetr = characters[i];
+                StaticClass.selectedCharacter = characters[i];
             }
             else
             {

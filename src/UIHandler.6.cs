@@ -14,7 +14,7 @@ public partial class UIHandler : MonoBehaviour
 	{
 		target.GetComponent<Animator> ().enabled = false;
 		StaticClass.cameraEventTrigger = false;
-		StaticClass.selectedCharacetr.GetComponent<Animation>().Play("Idle");
+		StaticClass.selectedCharacter.GetComponent<Animation>().Play("Idle");
 		if (SetPlayerPositionStart) {
 			// Velocity and spin are cleared before the teleport so the rigidbody does not carry
 			// intro motion into the start pose.

@@ -1028,7 +1028,7 @@ public partial class UIHandler : MonoBehaviour
 			StaticClass.GiftBoxCollected--;
 			GameOverPanel.SetActive(true);
 			// number must be a valid index into GameOverCharacter.
-			GameOverCharacter[number].transform.position = StaticClass.PositionOfGameOVerCharacter;
+			GameOverCharacter[number].transform.position = StaticClass.PositionOfGameOverCharacter;
 			GameOverCharacter[number].transform.localEulerAngles = GameOverCapsuleRotation.transform.localEulerAngles;
 		}
 	}
@@ -1116,11 +1116,11 @@ public partial class UIHandler : MonoBehaviour
 	/// without gravity and the bone colliders are turned off, so physics no longer moves or
 	/// collides with the bones.
 	/// </summary>
-	void DeActivateRagDoll(GameObject selectedCharacetr)
+	void DeActivateRagDoll(GameObject selectedCharacter)
 	{
-		Rigidbody[] ragDollBoneRigidbodies = selectedCharacetr.GetComponentsInChildren<Rigidbody>();
-		Collider[] ragDollBoneColliders = selectedCharacetr.GetComponentsInChildren<Collider>();
-		CharacterJoint[] ragDollBoneColliders1 = selectedCharacetr.GetComponentsInChildren<CharacterJoint>();
+		Rigidbody[] ragDollBoneRigidbodies = selectedCharacter.GetComponentsInChildren<Rigidbody>();
+		Collider[] ragDollBoneColliders = selectedCharacter.GetComponentsInChildren<Collider>();
+		CharacterJoint[] ragDollBoneColliders1 = selectedCharacter.GetComponentsInChildren<CharacterJoint>();
 		foreach (CharacterJoint ragDoll in ragDollBoneColliders1)
 		{
 			// Projection on the joints pulls bones back within their limits if they drift apart.
@@ -1141,7 +1141,7 @@ public partial class UIHandler : MonoBehaviour
 		}
 
 		// Requires a legacy Animation component on the character's root object.
-		selectedCharacetr.GetComponent<Animation>().enabled = true;
+		selectedCharacter.GetComponent<Animation>().enabled = true;
 
 
 	}

@@ -285,8 +285,8 @@ public partial class UIHandler : MonoBehaviour
 		GameOverCanvas.SetActive(false);
 		// Physics parts added for the fall are removed before the character is re-parented and
 		// moved, so it cannot tumble away from the start position.
-		DeActivateRagDoll(StaticClass.selectedCharacetr);
-		StaticClass.selectedCharacetr.transform.parent = StaticClass.playerObject.transform;
+		DeActivateRagDoll(StaticClass.selectedCharacter);
+		StaticClass.selectedCharacter.transform.parent = StaticClass.playerObject.transform;
 		StaticClass.playerObject.transform.position = StaticClass.playerStartPosition;
 		StaticClass.playerObject.transform.eulerAngles = StaticClass.playerStartRotation;
 		StaticClass.playerObject.GetComponent<Rigidbody>().isKinematic = false;
@@ -315,7 +315,7 @@ public partial class UIHandler : MonoBehaviour
 		StaticClass.BotManager.transform.position = StaticClass.BotStartingPosition;
 		BotsBackStartManager.transform.position = StaticClass.BotBackStartManagerPosition;
 		StartsBots.transform.position = BotStartPosition;
-		StaticClass.selectedCharacetr.GetComponent<Animation>().Play("Idle");
+		StaticClass.selectedCharacter.GetComponent<Animation>().Play("Idle");
 
 		//===============Revert Back Changes Made to Bots ====================
 		for (int i = 0; i < 4; i++)

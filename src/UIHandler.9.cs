@@ -786,7 +786,7 @@ public partial class UIHandler : MonoBehaviour {
 		SelectedHurdleArray[hurdleIndex].SetActive(true);
 		// The same object is stored in both static fields. Code that reads either one sees the
 		// track chosen here.
-		StaticClass.currenActiveHurdleTrak1 = SelectedHurdleArray[hurdleIndex];
+		StaticClass.currentActiveHurdleTrack1 = SelectedHurdleArray[hurdleIndex];
 		StaticClass.ActiveTrack = SelectedHurdleArray[hurdleIndex];
 	}
 

@@ -161,7 +161,7 @@ public partial class UIHandler : MonoBehaviour
 
         // GameOverCharacter must hold at least one element; its first entry's position is stored
         // as the game-over character spot.
-        StaticClass.PositionOfGameOVerCharacter = GameOverCharacter[0].transform.position;
+        StaticClass.PositionOfGameOverCharacter = GameOverCharacter[0].transform.position;
         // Gravity is saved at load so a value changed during play can be put back from
         // StaticClass.GravityValue.
         StaticClass.GravityValue = Physics.gravity;

@@ -62,7 +62,7 @@ public class MenuTests
 
         Play.Do("click UIHandler.tap_to_play");
         Play.Do("wait 7");
-        Assert.Same(scene.Pets[2], StaticClass.selectedCharacetr);
+        Assert.Same(scene.Pets[2], StaticClass.selectedCharacter);
         Assert.True(scene.Pets[2].activeInHierarchy);
         Assert.False(scene.Pets[0].activeInHierarchy);
         Assert.Equal("Run", scene.Pets[2].GetComponent<Animation>().Playing);

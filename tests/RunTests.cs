@@ -16,7 +16,7 @@ public class RunTests
         Play.RunTo(scene, 305);
         Assert.Equal(27, StaticClass.CubeSpeed);
         Assert.Equal(300 + 1025.6f, GameObject.Find("IncreaseSpeed").transform.position.z, 1);
-        Assert.Contains(StaticClass.currenActiveHurdleTrak2, scene.Game.easyHurdleTrack2Speed25);
+        Assert.Contains(StaticClass.currentActiveHurdleTrack2, scene.Game.easyHurdleTrack2Speed25);
 
         Play.Do("swipe left");
         Play.RunTo(scene, 345);
@@ -28,7 +28,7 @@ public class RunTests
         Play.RunTo(scene, 770);
         Assert.False(StaticClass.gameOver);
         Assert.Equal(2 * Scene.TrackLength, StaticClass.Track1.transform.position.z, 1);
-        Assert.Contains(StaticClass.currenActiveHurdleTrak1, scene.Game.mediumHurdleTrack1Speed25);
+        Assert.Contains(StaticClass.currentActiveHurdleTrack1, scene.Game.mediumHurdleTrack1Speed25);
     }
 
     [Fact]
@@ -56,9 +56,9 @@ public class RunTests
         Assert.True(PlayerAt(scene).y > 2);
         Play.Do("wait 1.5");
         Play.Do("swipe down");
-        Assert.Equal("Rolling", StaticClass.selectedCharacetr.GetComponent<Animation>().Playing);
+        Assert.Equal("Rolling", StaticClass.selectedCharacter.GetComponent<Animation>().Playing);
         Play.Do("key DownArrow");
-        Assert.Equal("Rolling", StaticClass.selectedCharacetr.GetComponent<Animation>().Playing);
+        Assert.Equal("Rolling", StaticClass.selectedCharacter.GetComponent<Animation>().Playing);
     }
 
     [Fact]
