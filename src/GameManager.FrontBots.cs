@@ -7,8 +7,8 @@ public partial class GameManager : MonoBehaviour
 
     void BotPositionHandler(int position)
     {
-        // Every ray below uses this length, so obstacles are seen at most 4 units ahead. Lines
-        // 19-21 only draw the rays and change nothing in the game.
+        // Every ray below uses this length, so obstacles are seen at most 4 units ahead. The
+        // Debug.DrawRay lines only draw the rays and change nothing in the game.
         raycastSpeedBot = 4;
         //Constantly move his cube ahead
         BotCube[position].transform.position = new Vector3(BotCube[position].transform.position.x, BotCube[position].transform.position.y, StaticClass.Bots[position].transform.position.z + 1);
@@ -68,7 +68,7 @@ public partial class GameManager : MonoBehaviour
                 else if (!(Physics.Raycast(StaticClass.Bots[position].transform.position - new Vector3(0f, 0.5f, 0f), Vector3.forward, out playerHitLower, raycastSpeedBot) && (playerHitLower.transform.tag == "Hurdle" || playerHitLower.transform.tag == "truck" || playerHitLower.transform.tag == "car")) && StaticClass.BotOnGround[position] && Physics.Raycast(StaticClass.Bots[position].transform.position + new Vector3(0f, 0.65f, 0f), Vector3.forward, out playerHitUpper, raycastSpeedBot) && (playerHitUpper.transform.tag == "Hurdle" || playerHitUpper.transform.tag == "truck" || playerHitUpper.transform.tag == "car"))
                 {
                     StaticClass.Bots[position].GetComponentInChildren<Animation>().Play("Rolling");
-                    // The queued Run starts after Rolling ends, so the guard at line 22 does not
+                    // The queued Run starts after Rolling ends, so the Run guard at the top does not
                     // have to restart it.
                     StaticClass.Bots[position].GetComponentInChildren<Animation>().CrossFadeQueued("Run");
                 }
@@ -217,7 +217,7 @@ public partial class GameManager : MonoBehaviour
                 targetPosition[position] = 2.5f;
                 BotCominOnGround[position] = false;
                 smoothTime[position] = 0.3f;
-                // Setting BotOnGround lets line 22 resume Run and allows new jumps and rolls.
+                // Setting BotOnGround lets the Run guard at the top resume Run and allows new jumps and rolls.
                 StaticClass.BotOnGround[position] = true;
             }
         }

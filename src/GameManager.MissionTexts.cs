@@ -42,8 +42,8 @@ public partial class GameManager : MonoBehaviour
 			
 			Task [0].value = StaticClass.coinsCollected;
 			// Percent of the 5000 target, e.g. 1250 coins gives 1250 * 100 / 5000 = 25%.
-			float perecent = (StaticClass.coinsCollected * 100) / 5000;
-			taskPercent [0].text = perecent + "%";
+			float percent = (StaticClass.coinsCollected * 100) / 5000;
+			taskPercent [0].text = percent + "%";
 			taskPercent [0].gameObject.SetActive (true);
 			tick [0].gameObject.SetActive (false);
 		}
@@ -59,8 +59,8 @@ public partial class GameManager : MonoBehaviour
 		{
 			Task [1].value = StaticClass.ShieldCountForMission;
 			// Integer percent in 20% steps, e.g. 3 shields gives 300 / 5 = 60%.
-			int perecent = (StaticClass.ShieldCountForMission * 100) / 5;
-			taskPercent [1].text = perecent + "%";
+			int percent = (StaticClass.ShieldCountForMission * 100) / 5;
+			taskPercent [1].text = percent + "%";
 			taskPercent [1].gameObject.SetActive (true);
 			tick [1].gameObject.SetActive (false);
 		}
@@ -73,8 +73,8 @@ public partial class GameManager : MonoBehaviour
 		} else {
 			Task [2].value = StaticClass.coinBoostCount;
 			// Same 20% steps as the shield task, e.g. 2 coin boosts gives 40%.
-			int perecent = (StaticClass.coinBoostCount * 100) / 5;
-			taskPercent [2].text = perecent + "%";
+			int percent = (StaticClass.coinBoostCount * 100) / 5;
+			taskPercent [2].text = percent + "%";
 			taskPercent [2].gameObject.SetActive (true);
 			tick [2].gameObject.SetActive (false);
 		}

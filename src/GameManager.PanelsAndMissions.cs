@@ -63,7 +63,7 @@ public partial class GameManager : MonoBehaviour
         yield return new WaitForSeconds(0.2f);
         hit.collider.enabled = true;
     }
-    IEnumerator OffCOins(RaycastHit hit)
+    IEnumerator OffCoins(RaycastHit hit)
     {
         // The coin is hidden and its collider turned off for 5 s, so it cannot be picked up twice.
         hit.collider.enabled = false;
@@ -78,7 +78,7 @@ public partial class GameManager : MonoBehaviour
         yield return new WaitForSeconds(1);
         hit.transform.gameObject.SetActive(true);
     }
-    IEnumerator offHittingfCollider(RaycastHit hit)
+    IEnumerator offHittingCollider(RaycastHit hit)
     {
         hit.collider.enabled = false;
         yield return new WaitForSeconds(3);
@@ -138,7 +138,7 @@ public partial class GameManager : MonoBehaviour
         // Time resumes at the game's stored speed factor rather than at 1.
         Time.timeScale = StaticClass.timeScaleVariable;
     }
-    IEnumerator ShowRvivalScreen()
+    IEnumerator ShowRevivalScreen()
     {
         yield return new WaitForSeconds(0.6f);
         RevivePanel.SetActive(true);
@@ -157,7 +157,7 @@ public partial class GameManager : MonoBehaviour
         yield return new WaitForSeconds(3);
         CoinBoosterSlider.gameObject.SetActive(true);
     }
-    IEnumerator ActivatLevelAgain()
+    IEnumerator ActivateLevelAgain()
     {
         DeActivatePlayerRagDoll();
         StaticClass.selectedCharacter.SetActive(false);
@@ -310,9 +310,9 @@ public partial class GameManager : MonoBehaviour
         CanvasBooster.SetActive(true);
         RevivePanel.SetActive(false);
         ParticleActivateOnRevive.SetActive(true);
-        // Started by name so that StopCoroutine("ActivatLevelAgain") or StopAllCoroutines can stop
+        // Started by name so that StopCoroutine("ActivateLevelAgain") or StopAllCoroutines can stop
         // it.
-        StartCoroutine("ActivatLevelAgain");
+        StartCoroutine("ActivateLevelAgain");
         CoinBoosterSlider.gameObject.SetActive(true);
         ReviveSlider.value = 0;
         int missions = PlayerPrefs.GetInt("ActiveMission");
@@ -389,23 +389,23 @@ public partial class GameManager : MonoBehaviour
         int magnetVal = PlayerPrefs.GetInt("buy_magnet", 0);
         if (magnetVal == 1)
         {
-            MagnetSLiderSpeed = 0.08f;
+            MagnetSliderSpeed = 0.08f;
         }
         else if (magnetVal == 2)
         {
-            MagnetSLiderSpeed = 0.06f;
+            MagnetSliderSpeed = 0.06f;
         }
         else if (magnetVal == 3)
         {
-            MagnetSLiderSpeed = 0.03f;
+            MagnetSliderSpeed = 0.03f;
         }
         else if (magnetVal == 4)
         {
-            MagnetSLiderSpeed = 0.01f;
+            MagnetSliderSpeed = 0.01f;
         }
         else if (magnetVal == 5)
         {
-            MagnetSLiderSpeed = 0.008f;
+            MagnetSliderSpeed = 0.008f;
         }
 
         int shoeVal = PlayerPrefs.GetInt("buy_jump", 0);

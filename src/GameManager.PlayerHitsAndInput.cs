@@ -18,7 +18,7 @@ public partial class GameManager : MonoBehaviour
         ExecutedOnce = true;
         // Starts at zero and is filled by GetRagdollDirection from the hit direction before the
         // ragdoll coroutine uses it.
-        Vector3 RagNoll = Vector3.zero;
+        Vector3 ragdollDirection = Vector3.zero;
         int count;
 
         switch (hit)
@@ -32,10 +32,10 @@ public partial class GameManager : MonoBehaviour
                 DeactiveBot[0] = true;
                 cameraRotation = true;
                 StaticClass.BotActive[0] = false;
-                GetRagdollDirection(ref RagNoll, direction);
+                GetRagdollDirection(ref ragdollDirection, direction);
 
-                StartCoroutine(offHittingfCollider(hitBot));
-                StartCoroutine(ActivateRagDoll(StaticClass.Bots[0], RagNoll));
+                StartCoroutine(offHittingCollider(hitBot));
+                StartCoroutine(ActivateRagDoll(StaticClass.Bots[0], ragdollDirection));
 
                 // A knockout is worth 100 coins, against 1 for a single coin and 5 for a coin set.
                 StaticClass.coinsCollected += 100;
@@ -53,10 +53,10 @@ public partial class GameManager : MonoBehaviour
                 DeactiveBot[1] = true;
                 cameraRotation = true;
                 StaticClass.BotActive[1] = false;
-                GetRagdollDirection(ref RagNoll, direction);
+                GetRagdollDirection(ref ragdollDirection, direction);
 
-                StartCoroutine(offHittingfCollider(hitBot));
-                StartCoroutine(ActivateRagDoll(StaticClass.Bots[1], RagNoll));
+                StartCoroutine(offHittingCollider(hitBot));
+                StartCoroutine(ActivateRagDoll(StaticClass.Bots[1], ragdollDirection));
                 StaticClass.coinsCollected += 100;
 
                 knockoutSound.clip = knockoutClips[1];
@@ -73,10 +73,10 @@ public partial class GameManager : MonoBehaviour
                 DeactiveBot[2] = true;
                 cameraRotation = true;
                 StaticClass.BotActive[2] = false;
-                GetRagdollDirection(ref RagNoll, direction);
+                GetRagdollDirection(ref ragdollDirection, direction);
 
-                StartCoroutine(offHittingfCollider(hitBot));
-                StartCoroutine(ActivateRagDoll(StaticClass.Bots[2], RagNoll));
+                StartCoroutine(offHittingCollider(hitBot));
+                StartCoroutine(ActivateRagDoll(StaticClass.Bots[2], ragdollDirection));
                 StaticClass.coinsCollected += 100;
 
                 knockoutSound.clip = knockoutClips[2];
@@ -93,10 +93,10 @@ public partial class GameManager : MonoBehaviour
                 DeactiveBot[3] = true;
                 cameraRotation = true;
                 StaticClass.BotActive[3] = false;
-                GetRagdollDirection(ref RagNoll, direction);
+                GetRagdollDirection(ref ragdollDirection, direction);
 
-                StartCoroutine(offHittingfCollider(hitBot));
-                StartCoroutine(ActivateRagDoll(StaticClass.Bots[3], RagNoll));
+                StartCoroutine(offHittingCollider(hitBot));
+                StartCoroutine(ActivateRagDoll(StaticClass.Bots[3], ragdollDirection));
                 StaticClass.coinsCollected += 100;
 
                 knockoutSound.clip = knockoutClips[3];
@@ -110,7 +110,7 @@ public partial class GameManager : MonoBehaviour
                 // particle and sound here are skipped.
                 if (!StaticClass.MagnetCollected)
                 {
-                    StartCoroutine("OffCOins", hitBot);
+                    StartCoroutine("OffCoins", hitBot);
                     StaticClass.particle.Play(true);
                     StaticClass.coinsCollected += 1;
                     // Each coin picked up by hand resets the booster coin counter.
@@ -384,7 +384,7 @@ public partial class GameManager : MonoBehaviour
             }
 
 
-            StartCoroutine(ShowRvivalScreen());
+            StartCoroutine(ShowRevivalScreen());
 
 
             // Only missions 1 and 2 add this run's coins to their running totals; other mission
@@ -420,7 +420,7 @@ public partial class GameManager : MonoBehaviour
         if (StaticClass.MagnetCollected)
         {
             if (MagnetSlider.value > 0.0f)
-                MagnetSlider.value -= Time.deltaTime * MagnetSLiderSpeed;
+                MagnetSlider.value -= Time.deltaTime * MagnetSliderSpeed;
             else
             {
                 MagnetSlider.gameObject.SetActive(false);

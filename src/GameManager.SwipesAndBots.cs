@@ -427,7 +427,7 @@ public partial class GameManager : MonoBehaviour
         rightRotateEvent = false;
         // flags for doing actual left and right rigth rotation
         rotateFromLeftToCenter = false;
-        rotateFromRigthToCenter = false;
+        rotateFromRightToCenter = false;
     }
 
     // handle supportive flags to provide actual rotation according to given coordinates from touch screen
@@ -435,13 +435,13 @@ public partial class GameManager : MonoBehaviour
     {
         // A new lean starts only when no lean in the other direction and no return to center is
         // running; otherwise the swipe flag stays set and is tried again next frame.
-        if (leftSwipe && !rightRotateEvent && !rotateFromLeftToCenter && !rotateFromRigthToCenter)
+        if (leftSwipe && !rightRotateEvent && !rotateFromLeftToCenter && !rotateFromRightToCenter)
         {
             leftSwipe = false;
             leftRotateEvent = true;
 
         }
-        if (rightSwipe && !leftRotateEvent && !rotateFromRigthToCenter && !rotateFromLeftToCenter)
+        if (rightSwipe && !leftRotateEvent && !rotateFromRightToCenter && !rotateFromLeftToCenter)
         {
             rightSwipe = false;
             rightRotateEvent = true;
@@ -483,7 +483,7 @@ public partial class GameManager : MonoBehaviour
 
         if (angle <= 0)
         {
-            rotateFromRigthToCenter = false;
+            rotateFromRightToCenter = false;
             StaticClass.selectedCharacter.transform.eulerAngles = new Vector3(0, 0, 0);
         }
     }
@@ -499,7 +499,7 @@ public partial class GameManager : MonoBehaviour
         // set rotate event according to given movements  
         RotationEventHandler();
         // Leaning goes on only while no return to center is running.
-        if (rotateFromLeftToCenter == false && rotateFromRigthToCenter == false)
+        if (rotateFromLeftToCenter == false && rotateFromRightToCenter == false)
         {
             // if event is true do actual rotation 
             if (leftRotateEvent || rightRotateEvent)
@@ -516,10 +516,10 @@ public partial class GameManager : MonoBehaviour
 
 
         }
-        if (angle > rightRotate && rightRotateEvent && !rotateFromRigthToCenter)
+        if (angle > rightRotate && rightRotateEvent && !rotateFromRightToCenter)
         {
             rightRotateEvent = false;
-            rotateFromRigthToCenter = true;
+            rotateFromRightToCenter = true;
         }
 
         // due to changing movement direction quickly  we need to smmoth rotation, that's reason of creating new rotation system. 
@@ -529,7 +529,7 @@ public partial class GameManager : MonoBehaviour
         {
             RotateObjectFromLeftToCenter();
         }
-        if (rotateFromRigthToCenter)
+        if (rotateFromRightToCenter)
         {
             RotateObjectFromRightToCenter();
         }
@@ -548,15 +548,15 @@ public partial class GameManager : MonoBehaviour
     /// The Bot helpers take their state by ref so the caller's flags are changed in place.
     /// </summary>
     public void RotationEventHandlerBot(ref bool leftSwipeBot, ref bool rightRotateEventBot, ref bool rotateFromLeftToCenterBot,
-        ref bool rotateFromRigthToCenterBot, ref bool leftRotateEventBot, ref bool rightSwipeBot)
+        ref bool rotateFromRightToCenterBot, ref bool leftRotateEventBot, ref bool rightSwipeBot)
     {
-        if (leftSwipeBot && !rightRotateEventBot && !rotateFromLeftToCenterBot && !rotateFromRigthToCenterBot)
+        if (leftSwipeBot && !rightRotateEventBot && !rotateFromLeftToCenterBot && !rotateFromRightToCenterBot)
         {
             leftSwipeBot = false;
             leftRotateEventBot = true;
 
         }
-        if (rightSwipeBot && !leftRotateEventBot && !rotateFromRigthToCenterBot && !rotateFromLeftToCenterBot)
+        if (rightSwipeBot && !leftRotateEventBot && !rotateFromRightToCenterBot && !rotateFromLeftToCenterBot)
         {
             rightSwipeBot = false;
             rightRotateEventBot = true;
@@ -589,19 +589,19 @@ public partial class GameManager : MonoBehaviour
     }
 
     // rotate object from right rotation position to center
-    public void RotateObjectFromRightToCenterBot(ref float rotateSpeedBot, ref float angleBot, ref bool rotateFromRigthToCenterBot)
+    public void RotateObjectFromRightToCenterBot(ref float rotateSpeedBot, ref float angleBot, ref bool rotateFromRightToCenterBot)
     {
         StaticClass.selectedCharacter.transform.Rotate(0f, -rotateSpeedBot * Time.deltaTime, 0f);
 
         if (angleBot <= 0)
         {
-            rotateFromRigthToCenterBot = false;
+            rotateFromRightToCenterBot = false;
             StaticClass.selectedCharacter.transform.eulerAngles = new Vector3(0, 0, 0);
         }
     }
 
     // calculate angle of rotation during rotation in both direction : left and rigth
-    void CalculateAngleOfRotationBot(GameObject bot, ref bool initlizeValue)
+    void CalculateAngleOfRotationBot(GameObject bot, ref bool initializeValue)
     {
 
 
@@ -616,7 +616,7 @@ public partial class GameManager : MonoBehaviour
         bool leftRotateEventBot = false, rightRotateEventBot = false;
 
         // flags for doing actual left and right rigth rotation
-        bool rotateFromLeftToCenterBot = false, rotateFromRigthToCenterBot = false;
+        bool rotateFromLeftToCenterBot = false, rotateFromRightToCenterBot = false;
 
         float angleBot;
         bool rightSwipeBot = false, leftSwipeBot = false;
@@ -626,19 +626,19 @@ public partial class GameManager : MonoBehaviour
         angleBot = (angleBot > 180) ? angleBot - 360 : angleBot;
 
         // set rotate event according to given movements  
-        if (leftSwipeBot && !rightRotateEventBot && !rotateFromLeftToCenterBot && !rotateFromRigthToCenterBot)
+        if (leftSwipeBot && !rightRotateEventBot && !rotateFromLeftToCenterBot && !rotateFromRightToCenterBot)
         {
             leftSwipeBot = false;
             leftRotateEventBot = true;
 
         }
-        if (rightSwipeBot && !leftRotateEventBot && !rotateFromRigthToCenterBot && !rotateFromLeftToCenterBot)
+        if (rightSwipeBot && !leftRotateEventBot && !rotateFromRightToCenterBot && !rotateFromLeftToCenterBot)
         {
             rightSwipeBot = false;
             rightRotateEventBot = true;
 
         }
-        if (rotateFromLeftToCenterBot == false && rotateFromRigthToCenterBot == false)
+        if (rotateFromLeftToCenterBot == false && rotateFromRightToCenterBot == false)
         {
             // if event is true do actual rotation 
             if (leftRotateEventBot || rightRotateEventBot)
@@ -663,10 +663,10 @@ public partial class GameManager : MonoBehaviour
 
 
         }
-        if (angleBot > rightRotateBot && rightRotateEventBot && !rotateFromRigthToCenterBot)
+        if (angleBot > rightRotateBot && rightRotateEventBot && !rotateFromRightToCenterBot)
         {
             rightRotateEventBot = false;
-            rotateFromRigthToCenterBot = true;
+            rotateFromRightToCenterBot = true;
         }
 
         // due to changing movement direction quickly  we need to smmoth rotation, that's reason of creating new rotation system. 
@@ -683,14 +683,14 @@ public partial class GameManager : MonoBehaviour
 
             }
         }
-        if (rotateFromRigthToCenterBot)
+        if (rotateFromRightToCenterBot)
         {
 
             bot.transform.Rotate(0f, -rotateSpeedBot * Time.deltaTime, 0f);
 
             if (angleBot <= 0)
             {
-                rotateFromRigthToCenterBot = false;
+                rotateFromRightToCenterBot = false;
                 bot.transform.eulerAngles = new Vector3(0, 0f, 0f);
             }
 

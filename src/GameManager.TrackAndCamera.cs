@@ -608,13 +608,13 @@ public partial class GameManager : MonoBehaviour
     /// Timed power-up sliders start full at 1 and drain at 0.1. All of them start hidden until a
     /// power-up is picked up.
     /// </summary>
-    private void InitilizeSlidersValue()
+    private void InitializeSlidersValue()
     {
         MagnetSlider.value = 1;
         ShoesSlider.value = 1;
         ShieldSlider.value = 1;
         MultiplierSlider.value = 1;
-        MagnetSLiderSpeed = 0.1f;
+        MagnetSliderSpeed = 0.1f;
         ShoesSliderSpeed = 0.1f;
         ShieldSliderSpeed = 0.1f;
         MultiplierSliderSpeed = 0.1f;

@@ -60,7 +60,7 @@ public partial class GameManager : MonoBehaviour {
 
     public Text shiledCountText;
     public GameObject ShieldParticle;
-    float MagnetSLiderSpeed;
+    float MagnetSliderSpeed;
     float ShieldSliderSpeed;
     float ShoesSliderSpeed;
     float MultiplierSliderSpeed;
@@ -85,7 +85,7 @@ public partial class GameManager : MonoBehaviour {
     float rotateSpeed, rotateReturnToCenterSpeed;
     float leftRotate, rightRotate;
     bool leftRotateEvent, rightRotateEvent;
-    bool rotateFromLeftToCenter, rotateFromRigthToCenter;
+    bool rotateFromLeftToCenter, rotateFromRightToCenter;
 
     float angle;
 
@@ -314,7 +314,7 @@ public partial class GameManager : MonoBehaviour {
 
     //Swipe changes
     public GameObject TrcakCurveFromThisPoint;
-    float distanceDivisior;
+    float distanceDivisor;
 
     // For PlayerSound
     public AudioSource audio;
@@ -369,7 +369,7 @@ public partial class GameManager : MonoBehaviour {
         // CubeCurrentSpeed starts equal to it.
         StaticClass.CubeSpeed = 25f;
         StaticClass.CubeCurrentSpeed = StaticClass.CubeSpeed;
-        distanceDivisior = 1000;
+        distanceDivisor = 1000;
 
         tutorial = false;
         countTutorial = 0;
@@ -428,7 +428,7 @@ public partial class GameManager : MonoBehaviour {
         MainCameraMovement = 4;
         PlayerChangeLaneSpeed = 1.5f;
 
-        InitilizeSlidersValue();
+        InitializeSlidersValue();
 
         StaticClass.particle = particleParent.transform.GetComponent<ParticleSystem>();
 
