@@ -319,9 +319,9 @@ public partial class GameManager : MonoBehaviour
         // Any gem revive during mission set 3 completes its third task.
         if (missions == 3)
             PlayerPrefs.SetString("Mission3Task3", "true");
-        int c = PlayerPrefs.GetInt("reviveAchiement", 0);
-        c++;
-        PlayerPrefs.SetInt("reviveAchiement", c);
+        int revives = PlayerPrefs.GetInt("reviveAchiement", 0);
+        revives++;
+        PlayerPrefs.SetInt("reviveAchiement", revives);
     }
     public void onClickEmail()
     {
@@ -453,14 +453,14 @@ public partial class GameManager : MonoBehaviour
     }
     public void ShieldActivated()
     {
-        int j = PlayerPrefs.GetInt("shield_price", 0);
-        if (j > 0 && !StaticClass.gameOver)
+        int shields = PlayerPrefs.GetInt("shield_price", 0);
+        if (shields > 0 && !StaticClass.gameOver)
         {
             ShieldButton.gameObject.SetActive(false);
-            j--;
+            shields--;
             ShieldParticle.SetActive(true);
-            PlayerPrefs.SetInt("shield_price", j);
-            shiledCountText.text = j.ToString();
+            PlayerPrefs.SetInt("shield_price", shields);
+            shiledCountText.text = shields.ToString();
             StaticClass.shieldCollected = true;
             ShieldSlider.gameObject.SetActive(true);
             ShieldSlider.value = 1;
