@@ -476,7 +476,7 @@ public partial class UIHandler : MonoBehaviour
         // "PlayerIndex" is then replaced by the "number" key below, which is the one the select
         // methods save.
         number = PlayerPrefs.GetInt("PlayerIndex", PlayerSelectedIndex);
-        number1 = PlayerPrefs.GetInt("BoxIndex", BoxSelectedIndex);
+        boxNumber = PlayerPrefs.GetInt("BoxIndex", BoxSelectedIndex);
         ticksnumber = PlayerPrefs.GetInt("TickIndex", SelectedTickIndex);
 
         // The first character is written as owned on every call, so it is always unlocked and the
@@ -600,7 +600,7 @@ public partial class UIHandler : MonoBehaviour
         // three to the same value.
         for (int i = 0; i < nameBoxs.Length; i++)
         {
-            if (number1 == i)
+            if (boxNumber == i)
             {
                 nameBoxs[i].SetActive(true);
             }
@@ -1003,7 +1003,7 @@ public partial class UIHandler : MonoBehaviour
     public void BenSelected()
     {
         number = 0;
-        number1 = 0;
+        boxNumber = 0;
         ticksnumber = 0;
         // The "BenSelect"-style keys must stay exclusive: SelectedPlayer checks them in order, and
         // if several were 1 the last one checked would win.
@@ -1035,7 +1035,7 @@ public partial class UIHandler : MonoBehaviour
     public void JackSelected()
     {
         number = 1;
-        number1 = 1;
+        boxNumber = 1;
         ticksnumber = 1;
         PlayerPrefs.SetInt("number", number);
         PlayerPrefs.SetInt("JackSelect", 1);
@@ -1065,7 +1065,7 @@ public partial class UIHandler : MonoBehaviour
     public void TomSelected()
     {
         number = 2;
-        number1 = 2;
+        boxNumber = 2;
         ticksnumber = 2;
         PlayerPrefs.SetInt("number", number);
         PlayerPrefs.SetInt("TomSelect", 1);
@@ -1098,7 +1098,7 @@ public partial class UIHandler : MonoBehaviour
     public void PeterSelected()
     {
         number = 3;
-        number1 = 3;
+        boxNumber = 3;
         ticksnumber = 3;
         PlayerPrefs.SetInt("number", number);
         PlayerPrefs.SetInt("PeterSelect", 1);
@@ -1159,7 +1159,7 @@ public partial class UIHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("BenSelect") == 1)
         {
             number = 0;
-            number1 = 0;
+            boxNumber = 0;
             ticksnumber = 0;
             characters[0].SetActive(true);
             characters[1].SetActive(false);
@@ -1199,7 +1199,7 @@ public partial class UIHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("JackSelect") == 1)
         {
             number = 1;
-            number1 = 1;
+            boxNumber = 1;
             ticksnumber = 1;
             characters[0].SetActive(false);
             characters[1].SetActive(true);
@@ -1235,7 +1235,7 @@ public partial class UIHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("TomSelect") == 1)
         {
             number = 2;
-            number1 = 2;
+            boxNumber = 2;
             ticksnumber = 2;
             characters[0].SetActive(false);
             characters[1].SetActive(false);
@@ -1268,7 +1268,7 @@ public partial class UIHandler : MonoBehaviour
         if (PlayerPrefs.GetInt("PeterSelect") == 1)
         {
             number = 3;
-            number1 = 3;
+            boxNumber = 3;
             ticksnumber = 3;
             characters[0].SetActive(false);
             characters[1].SetActive(false);

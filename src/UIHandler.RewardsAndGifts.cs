@@ -690,26 +690,26 @@ public partial class UIHandler : MonoBehaviour
 
 		// Fish rewards stop once the count passes 20: a fish roll (2) is turned into a shield roll
 		// (4), and the count is pinned at 21 so the fish branch in GiftOutRoutine stays skipped.
-		if (fishes > 20 && rrandom == 2)
+		if (fishes > 20 && giftIndex == 2)
 		{
-			rrandom = 4;
+			giftIndex = 4;
 			fishes = 21;
 		}
-		else if (fishes <= 20 && rrandom == 2)
+		else if (fishes <= 20 && giftIndex == 2)
 		{
-			rrandom = 2;
+			giftIndex = 2;
 		}
 
 		// In the same way, once feathers pass 40 a feather roll (1) becomes a coin roll (0), with
 		// feathers pinned at 41.
-		if (feathers > 40 && rrandom == 1)
+		if (feathers > 40 && giftIndex == 1)
 		{
-			rrandom = 0;
+			giftIndex = 0;
 			feathers = 41;
 		}
-		else if (feathers <= 40 && rrandom == 1)
+		else if (feathers <= 40 && giftIndex == 1)
 		{
-			rrandom = 1;
+			giftIndex = 1;
 		}
 
 
@@ -747,16 +747,16 @@ public partial class UIHandler : MonoBehaviour
 
 
 	/// <summary>
-	/// rrandom must be between 0 and Gifts.Length - 1, because it indexes Gifts with no bounds
+	/// giftIndex must be between 0 and Gifts.Length - 1, because it indexes Gifts with no bounds
 	/// check. Values 0 to 4 stand for coins, feathers, fish, gems and shield.
 	/// </summary>
 	private IEnumerator GiftOutRoutine()
 	{
 
 		yield return new WaitForSeconds(2f);
-		Gifts[rrandom].SetActive(true);
+		Gifts[giftIndex].SetActive(true);
 
-		if (rrandom == 0)
+		if (giftIndex == 0)
 		{
 
 			// Coin gift is +500, saved at once under "player_score". OffRoutine shows
@@ -766,7 +766,7 @@ public partial class UIHandler : MonoBehaviour
 			PlayerPrefs.SetInt("player_score", player_score);
 
 		}
-		else if (rrandom == 1)
+		else if (giftIndex == 1)
 		{
 
 			feathers = feathers + 1;
@@ -776,7 +776,7 @@ public partial class UIHandler : MonoBehaviour
 			feather_count_txt.text = count.ToString();
 
 		}
-		else if (rrandom == 2 && fishes <= 20)
+		else if (giftIndex == 2 && fishes <= 20)
 		{
 
 
@@ -797,7 +797,7 @@ public partial class UIHandler : MonoBehaviour
 
 
 		}
-		else if (rrandom == 3)
+		else if (giftIndex == 3)
 		{
 			Gems_Score = Gems_Score + 1;
 
@@ -805,7 +805,7 @@ public partial class UIHandler : MonoBehaviour
 
 
 		}
-		else if (rrandom == 4)
+		else if (giftIndex == 4)
 		{
 			owned = owned + 1;
 			// The shield count is saved under the key "shield_price". Any code reading the shield
@@ -831,7 +831,7 @@ public partial class UIHandler : MonoBehaviour
 		GiftBoxx.SetActive(false);
 		tapToContinue_panel.SetActive(true);
 
-		if (rrandom == 0)
+		if (giftIndex == 0)
 		{
 			Coins_Gift_txt.enabled = true;
 			feather_count_txt.enabled = false;
@@ -846,7 +846,7 @@ public partial class UIHandler : MonoBehaviour
 			// GiftOutRoutine.
 			coinsText.text = (StaticClass.coinsCollected + 500).ToString();
 		}
-		else if (rrandom == 1)
+		else if (giftIndex == 1)
 		{
 			feather_count_txt.enabled = true;
 			feather_gift_txt_1.enabled = true;
@@ -858,7 +858,7 @@ public partial class UIHandler : MonoBehaviour
 			Gem_gift_txt.enabled = false;
 			Shield_gift_txt.enabled = false;
 		}
-		else if (rrandom == 2)
+		else if (giftIndex == 2)
 		{
 			Coins_Gift_txt.enabled = false;
 			feather_count_txt.enabled = false;
@@ -870,7 +870,7 @@ public partial class UIHandler : MonoBehaviour
 			Gem_gift_txt.enabled = false;
 			Shield_gift_txt.enabled = false;
 		}
-		else if (rrandom == 3)
+		else if (giftIndex == 3)
 		{
 			Coins_Gift_txt.enabled = false;
 			feather_count_txt.enabled = false;
@@ -882,7 +882,7 @@ public partial class UIHandler : MonoBehaviour
 			Gem_gift_txt.enabled = true;
 			Shield_gift_txt.enabled = false;
 		}
-		else if (rrandom == 4)
+		else if (giftIndex == 4)
 		{
 			Coins_Gift_txt.enabled = false;
 			feather_count_txt.enabled = false;
@@ -953,7 +953,7 @@ public partial class UIHandler : MonoBehaviour
 			CharacterSelectionMenu.SetActive(true);
 			CrossPetUnlock();
 			GiftBoxx.SetActive(false);
-			Gifts[rrandom].SetActive(false);
+			Gifts[giftIndex].SetActive(false);
 
 			// Every gift object is hidden, not only the rolled one, so no reward is left visible
 			// on the next opening.
@@ -985,7 +985,7 @@ public partial class UIHandler : MonoBehaviour
 				particle.SetActive(false);
 				ShopPanel.SetActive(true);
 				GiftBoxx.SetActive(false);
-				Gifts[rrandom].SetActive(false);
+				Gifts[giftIndex].SetActive(false);
 				for (int i = 0; i < Gifts.Length; i++)
 				{
 					Gifts[i].SetActive(false);
@@ -1006,7 +1006,7 @@ public partial class UIHandler : MonoBehaviour
 				SecondCanvas.SetActive(false);
 				particle.SetActive(false);
 				GiftBoxx.SetActive(false);
-				Gifts[rrandom].SetActive(false);
+				Gifts[giftIndex].SetActive(false);
 				for (int i = 0; i < Gifts.Length; i++)
 				{
 					Gifts[i].SetActive(false);
@@ -1051,7 +1051,7 @@ public partial class UIHandler : MonoBehaviour
 		particle.SetActive(false);
 		ShopPanel.SetActive(true);
 		GiftBoxx.SetActive(false);
-		Gifts[rrandom].SetActive(false);
+		Gifts[giftIndex].SetActive(false);
 		giftspanel.SetActive(false);
 		GiftRotateAnimater.SetBool("On", true);
 		GiftRotateAnimater.SetBool("Off", false);
@@ -1127,10 +1127,10 @@ public partial class UIHandler : MonoBehaviour
 			ragDoll.enablePreprocessing = false;
 			ragDoll.enableProjection = true;
 		}
-		foreach (Rigidbody ragoll in ragDollBoneRigidbodies)    //using for each for disabling the settings of rigidbodies on ragdoll of selected character
+		foreach (Rigidbody ragdollBone in ragDollBoneRigidbodies)    //using for each for disabling the settings of rigidbodies on ragdoll of selected character
 		{
-			ragoll.isKinematic = true;
-			ragoll.useGravity = false;
+			ragdollBone.isKinematic = true;
+			ragdollBone.useGravity = false;
 
 		}
 

@@ -339,8 +339,8 @@ public partial class UIHandler : MonoBehaviour
 		MainCamera.SetActive (false);
 		Camera2.SetActive (true);
 		SecondCanvas.SetActive (true);
-		// Random.Range with ints excludes the upper bound, so rrandom is 0 to 4.
-		rrandom = Random.Range(0,5);
+		// Random.Range with ints excludes the upper bound, so giftIndex is 0 to 4.
+		giftIndex = Random.Range(0,5);
 
 	}
 //------ Gift End -------//
@@ -377,7 +377,7 @@ public partial class UIHandler : MonoBehaviour
 			SecondCanvas.SetActive (true);
 			// The gift result is rolled before the coins are saved, so both happen in the same
 			// tap.
-			rrandom = Random.Range(0,5);
+			giftIndex = Random.Range(0,5);
 			// Example: 730 coins leave 230 after the gift.
 			player_score = player_score-500;
 			// Saved at once, so the deducted balance persists even if the session ends inside the
@@ -461,26 +461,26 @@ public partial class UIHandler : MonoBehaviour
 		num_m = PlayerPrefs.GetInt ("buy_magnet", 0);
 		m_price = PlayerPrefs.GetInt ("magnet_price", 0);
 
-		int md;
+		int cost;
 		if (num_m == 0) {
-			md = 250;
-			// The label and stored price show the next cost, md + 250. Example: at level 0 it
+			cost = 250;
+			// The label and stored price show the next cost, cost + 250. Example: at level 0 it
 			// reads 500.
-			magnet_price = md + 250;
+			magnet_price = cost + 250;
 			magnet_pricelabel.text = magnet_price.ToString ();
 			PlayerPrefs.SetInt ("magnet_price",magnet_price);
 		}
 		else{
-			md = (num_m + 1) * 250;
-			magnet_price = md + 250;
+			cost = (num_m + 1) * 250;
+			magnet_price = cost + 250;
 			m_price = m_price + 1;
 			PlayerPrefs.SetInt ("magnet_price",magnet_price);
 			magnet_pricelabel.text = magnet_price.ToString ();
 		}
-		if (player_score >= md) 
+		if (player_score >= cost) 
 		{
 			buy_sound.Play ();
-			player_score = player_score - md;
+			player_score = player_score - cost;
 			PlayerPrefs.SetInt ("player_score",player_score);
 			// The level stops at 5, the number of bars filled in below.
 			if (num_m < 5) 
@@ -508,7 +508,7 @@ public partial class UIHandler : MonoBehaviour
 				}
 			}
 		} 
-		else if (player_score < md) 
+		else if (player_score < cost) 
 		{
 			ShopPanel.SetActive (false);
 			purchase_coins.SetActive (true);
@@ -523,24 +523,24 @@ public partial class UIHandler : MonoBehaviour
 		num_j = PlayerPrefs.GetInt ("buy_jump", 0);
 		j_price = PlayerPrefs.GetInt ("jump_price",0);
 
-		int md;
+		int cost;
 		if (num_j == 0) {
-			md = 250;
-			jump_price = md + 250;
+			cost = 250;
+			jump_price = cost + 250;
 			jump_pricelabel.text = jump_price.ToString ();
 			PlayerPrefs.SetInt ("jump_price",jump_price);
 		}
 		else{
-			md = (num_j + 1) * 250;
-			jump_price = md + 250;
+			cost = (num_j + 1) * 250;
+			jump_price = cost + 250;
 			j_price = j_price + 1;
 			PlayerPrefs.SetInt ("jump_price",jump_price);
 			jump_pricelabel.text = jump_price.ToString ();
 		}
-		if (player_score >= md) 
+		if (player_score >= cost) 
 		{
 			buy_sound.Play ();
-			player_score = player_score - md;
+			player_score = player_score - cost;
 			PlayerPrefs.SetInt ("player_score",player_score);
 			if (num_j < 5) 
 			{
@@ -564,7 +564,7 @@ public partial class UIHandler : MonoBehaviour
 				}
 			}
 		} 
-		else if (player_score < md) 
+		else if (player_score < cost) 
 		{
 			ShopPanel.SetActive (false);
 			purchase_coins.SetActive (true);
@@ -579,24 +579,24 @@ public partial class UIHandler : MonoBehaviour
 		num_sc = PlayerPrefs.GetInt ("buy_score", 0);
 		s_price = PlayerPrefs.GetInt ("score_price", 0);
 
-		int md;
+		int cost;
 		if (num_sc == 0) {
-			md = 250;
-			score_price = md + 250;
+			cost = 250;
+			score_price = cost + 250;
 			score_pricelabel.text = score_price.ToString ();
 			PlayerPrefs.SetInt ("score_price",score_price);
 		}
 		else{
-			md = (num_sc + 1) * 250;
-			score_price = md + 250;
+			cost = (num_sc + 1) * 250;
+			score_price = cost + 250;
 			sc_price = sc_price + 1;
 			PlayerPrefs.SetInt ("score_price",score_price);
 			score_pricelabel.text = score_price.ToString ();
 		}
-		if (player_score >= md) 
+		if (player_score >= cost) 
 		{
 			buy_sound.Play ();
-			player_score = player_score - md;
+			player_score = player_score - cost;
 			PlayerPrefs.SetInt ("player_score",player_score);
 			if (num_sc < 5) 
 			{
@@ -620,7 +620,7 @@ public partial class UIHandler : MonoBehaviour
 				}
 			}
 		} 
-		else if (player_score < md) 
+		else if (player_score < cost) 
 		{
 			ShopPanel.SetActive (false);
 			purchase_coins.SetActive (true);
@@ -636,25 +636,25 @@ public partial class UIHandler : MonoBehaviour
 		num_c = PlayerPrefs.GetInt ("buy_coin", 0);
 		c_price = PlayerPrefs.GetInt ("coin_price", 0);
 
-		int md;
+		int cost;
 		if (num_c == 0) {
-			md = 250;
-			coins_price = md + 250;
+			cost = 250;
+			coins_price = cost + 250;
 			coins_pricelabel.text = coins_price.ToString ();
 			PlayerPrefs.SetInt ("coin_price",coins_price);
 		}
 		else{
-			md = (num_c + 1) * 250;
-			coins_price = md + 250;
+			cost = (num_c + 1) * 250;
+			coins_price = cost + 250;
 			c_price = c_price + 1;
 			PlayerPrefs.SetInt ("coin_price",coins_price);
 			coins_pricelabel.text = coins_price.ToString ();
 		}
-		if (player_score >= md) 
+		if (player_score >= cost) 
 		{
 			// The coins are deducted before the sound plays; the order has no effect because both
 			// happen in the same frame.
-			player_score = player_score - md;
+			player_score = player_score - cost;
 			buy_sound.Play ();
 			PlayerPrefs.SetInt ("player_score",player_score);
 			if (num_c < 5) 
@@ -679,7 +679,7 @@ public partial class UIHandler : MonoBehaviour
 				}
 			}
 		} 
-		else if (player_score < md) 
+		else if (player_score < cost) 
 		{
 			ShopPanel.SetActive (false);
 			purchase_coins.SetActive (true);

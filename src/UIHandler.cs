@@ -403,7 +403,7 @@ bool petflag,petflag2;
     public Text coins_pricelabel;
 
 
-    int rrandom;
+    int giftIndex;
 
 
 
@@ -474,7 +474,7 @@ bool petflag,petflag2;
     int BoxSelectedIndex;
     int SelectedTickIndex;
     public static int number;
-    int number1;
+    int boxNumber;
     int ticksnumber;
     int ActivateSelectedPlayer;
     int ActivateSelectedBox;
