@@ -279,12 +279,12 @@ public partial class GameManager : MonoBehaviour
             {
                 // Child index 1 of the active hurdle is used as the spawn point for the letter.
                 // Each hurdle prefab therefore needs at least two children.
-                var letterSpawnPoint = StaticClass.ActiveTrack.transform.GetChild(1).gameObject;
+                var ActiveSpawn = StaticClass.ActiveTrack.transform.GetChild(1).gameObject;
                 // The letter object is looked up by its lowercase name, so each letter object in
                 // the scene must be named with the letter alone. GameObject.Find returns null when
                 // the object is inactive or missing.
                 GameObject CurrentAlphabetsPrefab = GameObject.Find(RespawnCharacter.ToLower());
-                CurrentAlphabetsPrefab.transform.position = letterSpawnPoint.transform.position;
+                CurrentAlphabetsPrefab.transform.position = ActiveSpawn.transform.position;
                 // The particle effect sits 1 unit further along z than the letter so that it marks
                 // the pickup.
                 ps.transform.position = new Vector3(CurrentAlphabetsPrefab.transform.position.x, CurrentAlphabetsPrefab.transform.position.y, CurrentAlphabetsPrefab.transform.position.z + 1f);

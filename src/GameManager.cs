@@ -635,8 +635,8 @@ public partial class GameManager : MonoBehaviour {
                 if (left < TimeSpan.Zero) left = TimeSpan.Zero;
                 int hours = (int)left.TotalHours;
                 int minutes = left.Minutes;
-                int seconds1 = left.Seconds;
-                TimerTextPausePanel.text = hours.ToString("00") + ":" + minutes.ToString("00") + ":" + seconds1.ToString("00");
+                int seconds = left.Seconds;
+                TimerTextPausePanel.text = hours.ToString("00") + ":" + minutes.ToString("00") + ":" + seconds.ToString("00");
             }
             else if (StaticClass.gameOver)
             {
