@@ -374,10 +374,10 @@ public partial class UIHandler : MonoBehaviour {
 		// string is parsed with the current culture.
 		DateTime dateTimeInPast = Convert.ToDateTime (PlayerPrefs.GetString ("CompletedTaskDate",System.DateTime.Now.ToString ()));
 
-		TimeSpan tsp = dateTimeNow.Subtract (dateTimeInPast);
+		TimeSpan elapsed = dateTimeNow.Subtract (dateTimeInPast);
 
 		// Days reaches 1 only after a full 24 hours have passed since the stored date.
-		if (tsp.Days >= 1) 
+		if (elapsed.Days >= 1) 
 		{
 			TimerTextRewardScreen.text = "00:00:00";
 			TimerTextMissionScreen.text = TimerTextRewardScreen.text;
@@ -385,12 +385,12 @@ public partial class UIHandler : MonoBehaviour {
 		else 
 		{
 			// Example: 2 h 30 min 15 s elapsed leaves 21 h 29 min 45 s, shown as "21:29:45".
-			TimeSpan left = TimeSpan.FromHours(24) - tsp;
+			TimeSpan left = TimeSpan.FromHours(24) - elapsed;
 			int hours = (int)left.TotalHours;
 			int minutes = left.Minutes;
 			int seconds = left.Seconds;
 
-			TimerTextRewardScreen.text = (hours).ToString("00") + ":" + (minutes).ToString("00") + ":" + (seconds).ToString("00");
+			TimerTextRewardScreen.text = hours.ToString("00") + ":" + minutes.ToString("00") + ":" + seconds.ToString("00");
 			TimerTextMissionScreen.text = TimerTextRewardScreen.text;
 		}
 
